@@ -1,0 +1,11 @@
+namespace GarmeLio
+{
+  public enum LogLevel
+  {
+    DEBUG,
+    INFO,
+    WARNING,
+    ERROR,
+    FATAL,
+  }
+}
