@@ -176,7 +176,7 @@ namespace CYLERIA.UI.Forms.Quoting
             this.browseButton.Size = new System.Drawing.Size(74, 33);
             this.browseButton.TabIndex = 6;
             this.browseButton.Text = "保存";
-            this.browseButton.Click += new System.EventHandler(this.OnFormClosed);
+            this.browseButton.Click += new System.EventHandler(this.SaveButton_Click);
             // 
             // cancelButton
             // 

@@ -16,7 +16,7 @@ namespace GarmeLio
     {
         private ConfigurationFileStore configStore = new ConfigurationFileStore();
         private ConfigurationItem configuration;
-        private Quoting4ActLanguage.LanguageSelector languageSelector = new Quoting4ActLanguage.LanguageSelector();
+        private Quoting4ActLanguage.LanguageSelector languageSelector = Quoting4ActLanguage.LanguageSelector.GetInstance();
         private IContainer components;
         private PictureBox previewPictureBox;
         private Label titleLabel;

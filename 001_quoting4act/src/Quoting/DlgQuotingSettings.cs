@@ -64,7 +64,7 @@ namespace CYLERIA.UI.Forms.Quoting
 			QuotingSettingsObject settings = BuildSettingsFromControls();
 			settings.TemplateList = quotingSettings.TemplateList;
 
-			config.SaveSettingValue(settings);
+			config.SaveConfig(settings);
 			this.DialogResult = DialogResult.OK;
 		}
 
@@ -85,12 +85,12 @@ namespace CYLERIA.UI.Forms.Quoting
 				{
 					DisplayName = ClosingEdit.Text,
 					EmailAddress = BodyEdit.Text,
-					SmtpServer = GreetingEdit.Text,
-					SmtpUsername = SignatureEdit.Text,
-					SmtpPassword = HeaderEdit.Text,
-					SmtpPort = discountSpin.Value,
-					SmtpSsl = isDefaultCheck.Checked,
-					SmtpTls = isActiveCheck.Checked
+					SMTPServer = GreetingEdit.Text,
+					SMTPUsername = SignatureEdit.Text,
+					SMTPPassword = HeaderEdit.Text,
+					SMTPPort = discountSpin.Value,
+					SMTPSSL = isDefaultCheck.Checked,
+					SMTPTLS = isActiveCheck.Checked
 				},
 				DocumentFont = oUTRVqKvan.Font.Name,
 				DocumentFontProperties =
@@ -151,24 +151,24 @@ namespace CYLERIA.UI.Forms.Quoting
 			try
 			{
 				Mailmerge4Act.Merge.EmailEngine emailEngine = new Mailmerge4Act.Merge.EmailEngine();
-				emailEngine.FromDisplayName = ClosingEdit.Text;
-				emailEngine.FromEmailAddress = BodyEdit.Text;
-				emailEngine.SmtpServer = GreetingEdit.Text;
-				emailEngine.SmtpUsername = SignatureEdit.Text;
-				emailEngine.Password = HeaderEdit.Text;
-				emailEngine.SmtpPort = Convert.ToInt32(discountSpin.Value);
-				emailEngine.SmtpEnableSsl = isDefaultCheck.Checked;
-				emailEngine.SmtpEnableTls = isActiveCheck.Checked;
+				emailEngine.EmailFrom = ClosingEdit.Text;
+				emailEngine.EmailAddress = BodyEdit.Text;
+				emailEngine.SMTPHost = GreetingEdit.Text;
+				emailEngine.SMTPUsername = SignatureEdit.Text;
+				emailEngine.SMTPPassword = HeaderEdit.Text;
+				emailEngine.SMTPPort = Convert.ToInt32(discountSpin.Value);
+				emailEngine.UseSSL = isDefaultCheck.Checked;
+				emailEngine.UseTLS = isActiveCheck.Checked;
 
-				emailEngine.ReloadSmtp();
-				if (!emailEngine.TestSmtpConnection())
+				emailEngine.ReloadSMTPSettings();
+				if (!emailEngine.TestSMTPConnection())
 				{
 					MessageBox.Show("Error sending test email. Please check your inbox", TokenResolver.ResolvedObject, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
-				else if (!emailEngine.TestSmtpCredentials())
+				else if (!emailEngine.TestSMTPCredential())
 				{
 					MessageBox.Show("Error sending test email. Please check your inbox", TokenResolver.ResolvedObject, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-					GarmeLio.Logger.Instance.WriteLog(emailEngine.LastError, GarmeLio.LogLevel.ERROR);
+					GarmeLio.Logger.Instance.Log(emailEngine.LastError, GarmeLio.LogLevel.ERROR);
 				}
 				else
 				{
@@ -177,7 +177,7 @@ namespace CYLERIA.UI.Forms.Quoting
 			}
 			catch (Exception ex)
 			{
-				GarmeLio.Logger.Instance.PromptError(ex.Message);
+				GarmeLio.Logger.Instance.LogAndPromptError(ex.Message);
 			}
 
 		}

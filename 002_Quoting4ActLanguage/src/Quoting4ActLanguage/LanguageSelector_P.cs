@@ -6,7 +6,7 @@ using System.Resources;
 using System.Reflection;
 using System.Security.Permissions;
 using Microsoft.Win32;
-using App.Startup;
+using App.Bootstrap;
 
 namespace Quoting4ActLanguage
 {

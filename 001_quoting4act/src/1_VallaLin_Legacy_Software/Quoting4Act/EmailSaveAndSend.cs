@@ -49,7 +49,7 @@ namespace GarmeLio
             string foldername = Path.GetTempPath();
             string fileattachname = foldername + LookupString(12010);
             MailMessageExtensions.Save(mail, fileattachname, true);
-            Process.Start(fileattachname);
+            FileOpener.Open(fileattachname);
         }
 
         private static string LookupString(int id)

@@ -175,7 +175,7 @@ namespace GarmeLio
                 AddMenuItem_ToolBar(Quote_groupName, "", "MenuItem_Quoting", null, null);
                 if (IsAdministrator())
                 {
-                    AddCommand("tsMenu_BuildSchema", "BuildSchema " + Quote_groupName, null, true, tsBuild_Click, forceShow: true, forceEnable: true);
+                    AddCommand("MenuItem_Quoting_BuildSchema", "BuildSchema " + Quote_groupName, null, true, tsBuild_Click, forceShow: true, forceEnable: true);
                 }
             }
             catch (System.Exception ex)

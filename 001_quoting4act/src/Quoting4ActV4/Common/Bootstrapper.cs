@@ -20,5 +20,8 @@ namespace App.Bootstrap
     static Bootstrapper()
     {
     }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void Initialize(Bootstrapper bootstrapper) => initialized = true;
   }
 }

@@ -84,7 +84,7 @@ namespace CYLERIA.UI.Forms.Quoting
                     InsertImage(
                         document.Document.Images,
                         position,
-                        CreateLogoImageSource(GetLogoData(Settings)));
+                        LoadImageFromString(GetLogoData(Settings)));
                 }
 
                 if (!IsNullOrEmptyString(GetCompanyAddress(Settings)))
@@ -340,7 +340,7 @@ namespace CYLERIA.UI.Forms.Quoting
                 position = document.Document.Tables[5].Rows[1].Cells[0].Range.Start;
                 document.Document.InsertText(
                     position,
-                    (string)GetInvoiceFooterText(Settings));
+                    (string)GetDisclaimer(Settings));
 
                 if (checkEditApproved.Checked)
                 {
@@ -357,7 +357,7 @@ namespace CYLERIA.UI.Forms.Quoting
                             continue;
                         }
 
-                        TableRow borderRow = document.Document.Tables[0].Rows[index];
+                        TableRow borderRow = document.Document.Tables[2].Rows[index];
                         foreach (TableCell tableCell in borderRow.Cells)
                         {
                             tableCell.Borders.Top.LineStyle = TableBorderLineStyle.Single;

@@ -118,7 +118,7 @@ namespace GarmeLio
         {
             try
             {
-                if (level <= currentListenerLevel)
+                if (level >= currentListenerLevel)
                 {
                     text = text.Replace("\\", "/");
 

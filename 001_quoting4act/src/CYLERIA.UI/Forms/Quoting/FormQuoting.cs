@@ -100,7 +100,7 @@ namespace CYLERIA.UI.Forms.Quoting
         {
             AddGridColumns();
             gridControlItems.DataSource = bindingSource;
-            ConfigureGridView();
+            ConfigureGridColumns();
         }
 
         private string ResolveFieldName(string fieldName)

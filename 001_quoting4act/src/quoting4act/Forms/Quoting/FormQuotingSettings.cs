@@ -18,7 +18,7 @@ namespace CYLERIA.UI.Forms.Quoting
         {
             string sName = this.templateCombo.Text;
 
-            this.quotingSettings.TemplateList.RemoveAll(item => item.sName == sName);
+            this.quotingSettings.TemplateList.RemoveAll(item => item.Name == sName);
             this.templateCombo.Text = "";
             this.PopulateTemplateCombo();
         }
@@ -63,12 +63,12 @@ namespace CYLERIA.UI.Forms.Quoting
             if (string.IsNullOrEmpty(response))
                 return;
 
-            QuotingSettingsObject quotingSettingsObject = this.quotingSettings.TemplateList.FirstOrDefault(item => item.sName == response);
+            QuotingSettingsObject quotingSettingsObject = this.quotingSettings.TemplateList.FirstOrDefault(item => item.Name == response);
             if (quotingSettingsObject != null)
-                this.quotingSettings.TemplateList.RemoveAll(item => item.sName == response);
+                this.quotingSettings.TemplateList.RemoveAll(item => item.Name == response);
 
             quotingSettingsObject = this.BuildSettingsFromControls();
-            quotingSettingsObject.sName = response;
+            quotingSettingsObject.Name = response;
             this.quotingSettings.TemplateList.Add(quotingSettingsObject);
             this.PopulateTemplateCombo();
             this.templateCombo.Text = response.Trim();
@@ -77,7 +77,7 @@ namespace CYLERIA.UI.Forms.Quoting
         private void LoadSelectedTemplate(object sender, EventArgs e)
         {
             if (this.templateCombo.SelectedItem is QuotingSettingsObject quotingSettingsObject)
-                this.ApplySettings(quotingSettingsObject);
+                this.LoadSettings(quotingSettingsObject);
         }
 
         #endregion

@@ -16,7 +16,7 @@ namespace CYLERIA.UI.Forms.Quoting
         private CYLERIA.Utils.Quoting.QuotingSettingsObject quotingSettings;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.LabelControl headerLabel;
-        private DevExpress.XtraEditors.SimpleButton saveButton;
+        private DevExpress.XtraEditors.SimpleButton logoBrowseButton;
         private DevExpress.XtraEditors.PictureEdit logoPicture;
         private DevExpress.XtraEditors.SimpleButton cancelButton;
         private DevExpress.XtraEditors.SimpleButton browseButton;
@@ -61,8 +61,8 @@ namespace CYLERIA.UI.Forms.Quoting
         private DevExpress.XtraEditors.LabelControl templateLabel;
         private DevExpress.XtraEditors.SimpleButton previewButton;
         private DevExpress.XtraTab.XtraTabPage fontsTab;
-        private System.Windows.Forms.TextBox documentFontBox;
-        private System.Windows.Forms.Button documentFontButton;
+        private System.Windows.Forms.TextBox headerFontBox;
+        private System.Windows.Forms.Button selectBodyFontButton;
         private System.Windows.Forms.TextBox bodyFontBox;
         private System.Windows.Forms.Button bodyFontButton;
         private System.Windows.Forms.Button footerFontButton;
@@ -88,7 +88,7 @@ namespace CYLERIA.UI.Forms.Quoting
         {
             try
             {
-                quotingSettings = (CYLERIA.Utils.Quoting.QuotingSettingsObject)new CYLERIA.Utils.Quoting.QuotingConfigManager().GetSettingsObject();
+                quotingSettings = (CYLERIA.Utils.Quoting.QuotingSettingsObject)new CYLERIA.Utils.Quoting.QuotingConfigManager().LoadConfig();
                 if (quotingSettings == null)
                 {
                     quotingSettings = new CYLERIA.Utils.Quoting.QuotingSettingsObject();
@@ -166,7 +166,7 @@ namespace CYLERIA.UI.Forms.Quoting
                 style |= System.Drawing.FontStyle.Bold;
             if (IsItalicFont(GetDocumentFontProperties(settings)))
                 style |= System.Drawing.FontStyle.Italic;
-            SetControlFont(this.documentFontBox, new System.Drawing.Font((string)GetDocumentFont(settings), GetDocumentFontSize(settings), style));
+            SetControlFont(this.headerFontBox, new System.Drawing.Font((string)GetDocumentFont(settings), GetDocumentFontSize(settings), style));
 
             //header font
             style = System.Drawing.FontStyle.Regular;

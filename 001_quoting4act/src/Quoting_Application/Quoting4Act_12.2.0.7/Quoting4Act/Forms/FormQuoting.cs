@@ -221,8 +221,8 @@ namespace CYLERIA.UI.Forms.Quoting
                 SaveConfig2(manager, Settings);
             }
 
-            string prefix = GetPrefix(Settings);
-            string suffix = GetSuffix(Settings);
+            string prefix = (string)GetPrefix(Settings);
+            string suffix = (string)GetSuffix(Settings);
             int number;
             if (GetQuoteNumber(Settings) == null)
             {
@@ -231,7 +231,7 @@ namespace CYLERIA.UI.Forms.Quoting
             }
             else
             {
-                number = int.Parse(GetQuoteNumber(Settings));
+                number = int.Parse((string)GetQuoteNumber(Settings));
                 number++;
                 SetQuoteNumber(Settings, number.ToString());
             }
@@ -252,7 +252,7 @@ namespace CYLERIA.UI.Forms.Quoting
             if (GetCurrencies(Settings) == null)
                 return;
 
-            string[] items = GetCurrencies(Settings).Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            string[] items = ((string)GetCurrencies(Settings)).Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             StatusCombo.Properties.Items.Clear();
             StatusCombo.Properties.Items.AddRange(items);
 

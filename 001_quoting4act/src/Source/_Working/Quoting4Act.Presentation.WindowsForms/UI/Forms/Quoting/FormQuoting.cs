@@ -141,7 +141,7 @@ namespace CYLERIA.UI.Forms.Quoting {
 			if ((boolDisposing == true) && (Components != null)) {
 				Components.Dispose();
 			}
-			ReleaseForm(this, boolDisposing);
+			base.Dispose(boolDisposing);
 		}
 		#endregion
 

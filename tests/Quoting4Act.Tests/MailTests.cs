@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using GarmeLio;
+using Mailmerge4Act.Merge;
+using MimeKit;
+using Xunit;
+
+namespace Quoting4Act.Tests
+{
+    public sealed class MailFixture : IDisposable
+    {
+        public SmtpTestServer Smtp = SmtpTestServer.Start();
+        public ImapTestServer Imap = ImapTestServer.Start();
+        public void Dispose() { Smtp.Dispose(); Imap.Dispose(); }
+    }
+
+    public class MailTests : IClassFixture<MailFixture>
+    {
+        readonly SmtpTestServer smtp;
+        readonly ImapTestServer imap;
+        static List<string> L(params string[] s) => s.ToList();
+
+        public MailTests(MailFixture f) { smtp = f.Smtp; imap = f.Imap; }
+
+        EmailEngine Engine(string password = null, int port = 0)
+        {
+            var e = new EmailEngine { EmailFrom = "Alex Admin", EmailAddress = "alex@q4a.example", SMTPHost = smtp.Host, SMTPPort = port > 0 ? port : smtp.Port,
+                SMTPUsername = smtp.User, SMTPPassword = password ?? smtp.Password, IMAPHost = imap.Host, IMAPPort = imap.Port, IMAPUsername = imap.User, IMAPPassword = password ?? imap.Password };
+            e.ReloadSMTPSettings();
+            e.ReloadIMAPSettings();
+            return e;
+        }
+
+        string Received(string subject) => smtp.ReceivedMessages().Single(m => m.Contains("Subject: " + subject));
+
+        static string Attachment()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "q4a-quote.pdf");
+            File.WriteAllText(file, "%PDF quote");
+            return file;
+        }
+
+        [Fact]
+        public void SendEmailDeliversToCcAndBccWithAttachment()
+        {
+            Assert.True(Engine().SendEmail(L("jane@acme.example"), L("cc@acme.example"), L("bcc@acme.example"), "J14 send", "<p>Hello Jane</p>", true, "sales@q4a.example", L(Attachment())));
+            string raw = Received("J14 send");
+            Assert.StartsWith("X-Envelope-To: jane@acme.example, cc@acme.example, bcc@acme.example", raw);
+            var m = MimeMessage.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(raw)));
+            Assert.Equal("alex@q4a.example", m.From.Mailboxes.Single().Address);
+            Assert.Equal("cc@acme.example", m.Cc.Mailboxes.Single().Address);
+            Assert.Empty(m.Bcc);
+            Assert.Equal("sales@q4a.example", m.ReplyTo.Mailboxes.Single().Address);
+            Assert.Contains("Hello Jane", m.HtmlBody);
+            var pdf = (MimePart)m.Attachments.Single();
+            Assert.Equal("q4a-quote.pdf", pdf.FileName);
+            var data = new MemoryStream();
+            pdf.Content.DecodeTo(data);
+            Assert.Equal("%PDF quote", System.Text.Encoding.ASCII.GetString(data.ToArray()));
+        }
+
+        [Fact]
+        public void SmtpTestsPassAgainstTheServerAndFailOnWrongPasswordOrClosedPort()
+        {
+            Assert.True(Engine().TestSMTPConnection());
+            Assert.True(Engine().TestSMTPCredential());
+            Assert.Contains("SMTP login credential test", Received("QuotingAct"));
+            Assert.False(Engine("wrong").TestSMTPCredential());
+            var off = Engine(port: MailServer.FreePort());
+            Assert.False(off.TestSMTPConnection());
+            Assert.False(off.TestSMTPCredential());
+        }
+
+        [Fact]
+        public void ImapConnectsListsFoldersAndDisconnects()
+        {
+            var e = Engine();
+            Assert.True(e.TestImapUserCredential());
+            Assert.True(e.ConnectIMAP());
+            Assert.Subset(new HashSet<string>(e.GetIMAPFolders()), new HashSet<string> { "INBOX", "Sent" });
+            e.DisconnectIMAP();
+            Assert.False(Engine("wrong").ConnectIMAP());
+        }
+
+        [Fact]
+        public void CreateEmlSendsRecordsInSentSavesAndReturnsTheText()
+        {
+            string template = Path.Combine(Path.GetTempPath(), "q4a-template.eml");
+            File.WriteAllText(template, "Subject: t\r\nContent-Type: multipart/alternative; boundary=b\r\n\r\n--b\r\nContent-Type: text/plain\r\n\r\nDear Jane\r\n--b\r\nContent-Type: text/html\r\n\r\n<html><body><p>Dear <b>Jane</b></p></body></html>\r\n--b--\r\n");
+            string file = Engine().CreateEML("q4a-created", L("jane@acme.example"), L(), L(), "J14 eml", template, false, null, out string text, true, L(Attachment()), null, null, false);
+            Assert.Equal(Path.Combine(Path.GetTempPath(), "q4a-created.eml"), file);
+            Assert.Contains("Dear Jane", text);
+            Assert.Contains("<b>Jane</b>", Received("J14 eml"));
+            var saved = MimeMessage.Load(file);
+            Assert.Equal("J14 eml", saved.Subject);
+            Assert.Equal("Dear Jane", saved.TextBody.Trim());
+            Assert.Single(saved.Attachments);
+            Assert.Contains(imap.Messages("Sent"), m => m.Contains("Subject: J14 eml"));
+        }
+
+        [Fact]
+        public void BounceReportInAFolderGivesItsAddress()
+        {
+            imap.Append("Bounces", "From: MAILER-DAEMON@mx.example\r\nTo: alex@bounce.replicator.example\r\nSubject: Undelivered Mail\r\nContent-Type: multipart/report; report-type=delivery-status; boundary=r\r\n\r\n--r\r\nContent-Type: text/plain\r\n\r\nNot delivered.\r\n--r\r\nContent-Type: message/delivery-status\r\n\r\nReporting-MTA: dns; mx.example\r\n\r\nFinal-Recipient: rfc822; gone@acme.example\r\nAction: failed\r\nStatus: 5.1.1\r\n\r\n--r--\r\n");
+            imap.Append("Bounces", "From: jane@acme.example\r\nTo: alex@bounce.replicator.example\r\nSubject: Thanks\r\n\r\nThanks for the quote.\r\n");
+            imap.Append("Bounces", "From: jane@acme.example\r\nTo: alex@q4a.example\r\nSubject: Other\r\n\r\nNo.\r\n");
+            var e = Engine();
+            Assert.True(e.ConnectIMAP());
+            object set = e.GetUnreadBouncedMessageBundle("Bounces", out int count);
+            Assert.Equal(2, count);
+            Assert.Equal("gone@acme.example", e.ProcessBouncedEmail(set, 0));
+            Assert.Equal("", e.ProcessBouncedEmail(set, 1));
+            Assert.Null(e.GetUnreadBouncedMessageBundle("Missing", out count));
+            e.DisconnectIMAP();
+        }
+
+        [Fact]
+        public void SpliceTextBreaksLines()
+        {
+            string nl = Environment.NewLine;
+            Assert.Equal("abc" + nl + "def" + nl + "gh", EmailEngine.SpliceText("abcdefgh", 3));
+        }
+
+        [Fact]
+        public void EmailSaveAndSendSavesQuoteEmlWithBodyAndAttachment()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Quote.eml");
+            File.Delete(file);
+            new EmailSaveAndSend("alex@q4a.example", "jane@acme.example", "cc@acme.example", "", "Quote 7", "<b>Total</b>", Attachment());
+            var m = MimeMessage.Load(file);
+            Assert.Equal("Quote 7", m.Subject);
+            Assert.Equal("1", m.Headers["X-Unsent"]);
+            Assert.Equal("<html><body><b>Total</b></body></html>", m.HtmlBody);
+            Assert.Equal("q4a-quote.pdf", m.Attachments.Single().ContentDisposition.FileName);
+        }
+    }
+}
