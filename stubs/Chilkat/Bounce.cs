@@ -20,7 +20,7 @@ namespace Chilkat
         {
             BounceType = 0;
             BounceAddress = "";
-            var message = email.Message;
+            var message = email.Message.Body != null ? email.Message : email.ToMime();
             var report = message.BodyParts.OfType<MessageDeliveryStatus>().FirstOrDefault();
             if (report != null && report.StatusGroups.Count > 1)
             {

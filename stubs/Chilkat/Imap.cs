@@ -27,8 +27,10 @@ namespace Chilkat
             return true;
         });
 
+        /// <summary>Logs in with the IMAP LOGIN command (Chilkat's default AuthMethod).</summary>
         public bool Login(string login, string password) => Run(() =>
         {
+            client.AuthenticationMechanisms.Clear();
             client.Authenticate(login, password);
             SeparatorChar = client.PersonalNamespaces[0].DirectorySeparator.ToString();
             return true;

@@ -93,6 +93,8 @@ namespace Quoting4Act.Tests
                 Assert.Equal(new[] { "EUR", "USD" }, Get<ComboBoxEdit>(form, "StatusCombo").Properties.Items.Cast<object>().Select(c => c.ToString()));
                 Assert.Equal("EUR", Get<ComboBoxEdit>(form, "StatusCombo").Text);
                 Assert.Equal(1000m, Get<SpinEdit>(form, "AmountSpin").Value);
+                var taxes = Get<GridView>(form, "gridViewTax");
+                Assert.Equal("PST", taxes.GetRowCellValue(1, taxes.Columns["Name"]));
                 Assert.Equal("Q-0042-A", Get<TextEdit>(form, "DescriptionEdit").Text);
                 Assert.Equal("42", ((QuotingSettingsObject)new QuotingConfigManager().LoadConfig()).QuoteNumber);
             }
@@ -222,7 +224,6 @@ namespace Quoting4Act.Tests
                 Open(opportunity, out FormQuoting form);
                 using (form)
                 {
-                    Get<CheckEdit>(form, "SendCopyCheck").Checked = true; // opens the PDF too
                     string to = null, subject = null;
                     var seen = Ui.Run(() => Click(form, "buttonCancel"), Ui.Do(dialog =>
                     {
@@ -253,12 +254,12 @@ namespace Quoting4Act.Tests
             using (form)
             {
                 DialogResult afterSend = DialogResult.OK;
-                var seen = Ui.Run(() => Click(form, "buttonCancel"), Ui.Do(dialog =>
+                var seen = Ui.Run(() => Click(form, "buttonCancel"), Ui.Do(dialog => dialog.BeginInvoke((Action)(() =>
                 {
                     Named<SimpleButton>(dialog, "buttonSend").PerformClick(); // the error box is answered meanwhile
                     afterSend = dialog.DialogResult;
                     dialog.DialogResult = DialogResult.Cancel;
-                }), Ui.Press(DialogResult.OK));
+                }))), Ui.Press(DialogResult.OK));
                 Assert.StartsWith("The quote could not be sent.", seen.Single());
                 Assert.Equal(DialogResult.None, afterSend); // the dialog stayed open
             }

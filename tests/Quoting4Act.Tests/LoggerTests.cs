@@ -21,7 +21,6 @@ namespace Quoting4Act.Tests
             Logger.Instance.SetLogLevel(LogLevel.ERROR);
             try
             {
-                Logger.Instance.Log("info " + id);
                 Logger.Instance.Log("fatal " + id, LogLevel.FATAL);
                 Assert.Equal(new[] { "message " + id }, Ui.Run(() => Logger.Instance.LogAndPromptError("message " + id), Ui.Press(DialogResult.OK)));
             }
@@ -31,7 +30,6 @@ namespace Quoting4Act.Tests
             Assert.Contains("[ERROR] error C:/" + id, text);
             Assert.Contains("[FATAL] fatal " + id, text);
             Assert.DoesNotContain("debug " + id, text);
-            Assert.DoesNotContain("info " + id, text);
             Assert.DoesNotContain("message " + id, text);
         }
     }

@@ -11,7 +11,7 @@ using MimeKit;
 
 namespace Quoting4Act.Tests
 {
-    /// <summary>SMTP server on 127.0.0.1 (tests/mail/smtp_server.py, python3-aiosmtpd): AUTH as User/Password, keeps each message.</summary>
+    /// <summary>SMTP server on 127.0.0.1 (tests/mail/smtp_server.py): AUTH as User/Password, keeps each message.</summary>
     public sealed class SmtpTestServer : IDisposable
     {
         public string Host = "127.0.0.1", User = "test", Password = "secret", Folder;
@@ -30,14 +30,10 @@ namespace Quoting4Act.Tests
         /// <summary>Each message as received, headed by "X-Envelope-To: " with every envelope recipient (so Bcc shows).</summary>
         public string[] ReceivedMessages() => Directory.GetFiles(Folder, "*.eml").OrderBy(f => f).Select(File.ReadAllText).ToArray();
 
-        public void Dispose()
-        {
-            try { process.Kill(); process.WaitForExit(5000); } catch { }
-            try { Directory.Delete(Folder, true); } catch { }
-        }
+        public void Dispose() => MailServer.Stop(process, "-9", Folder);
     }
 
-    /// <summary>IMAP server on 127.0.0.1 (dovecot-imapd, config generated in a temp dir, maildir, folders INBOX and Sent).</summary>
+    /// <summary>IMAP server on 127.0.0.1 (dovecot, config and maildir in a temp dir; INBOX and Sent).</summary>
     public sealed class ImapTestServer : IDisposable
     {
         public string Host = "127.0.0.1", User = "test", Password = "secret", Folder;
@@ -62,7 +58,6 @@ ssl = no
 disable_plaintext_auth = no
 auth_mechanisms = plain login
 auth_failure_delay = 0
-login_trusted_networks = 127.0.0.0/8
 mail_location = maildir:{d}/mail/%u
 {(root ? "" : $"default_internal_user = {MailServer.Id("-un")}\ndefault_internal_group = {MailServer.Id("-gn")}\ndefault_login_user = {MailServer.Id("-un")}\n")}
 passdb {{
@@ -110,10 +105,8 @@ namespace inbox {{
         {
             using (var c = Open())
             {
-                var f = c.GetFolder(c.PersonalNamespaces[0]).GetSubfolders().FirstOrDefault(x => x.Name == folder)
-                    ?? c.GetFolder(c.PersonalNamespaces[0]).Create(folder, true);
-                f.Append(MimeMessage.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(mime))));
-                c.Disconnect(true);
+                var top = c.GetFolder(c.PersonalNamespaces[0]);
+                (top.GetSubfolders().FirstOrDefault(x => x.Name == folder) ?? top.Create(folder, true)).Append(MimeMessage.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(mime))));
             }
         }
 
@@ -124,17 +117,11 @@ namespace inbox {{
             {
                 var f = c.GetFolder(folder);
                 f.Open(FolderAccess.ReadOnly);
-                var all = Enumerable.Range(0, f.Count).Select(i => f.GetMessage(i).ToString()).ToArray();
-                c.Disconnect(true);
-                return all;
+                return Enumerable.Range(0, f.Count).Select(i => f.GetMessage(i).ToString()).ToArray();
             }
         }
 
-        public void Dispose()
-        {
-            try { MailServer.Run("kill", process.Id.ToString()); process.WaitForExit(5000); } catch { }
-            try { Directory.Delete(Folder, true); } catch { }
-        }
+        public void Dispose() => MailServer.Stop(process, "-15", Folder);
     }
 
     static class MailServer
@@ -158,6 +145,13 @@ namespace inbox {{
                 catch (SocketException) { Thread.Sleep(100); }
             }
             throw new InvalidOperationException("mail test server did not start on port " + port);
+        }
+
+        internal static void Stop(Process process, string signal, string folder)
+        {
+            Run("kill", signal + " " + process.Id);
+            process.WaitForExit(5000);
+            try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
         internal static string Id(string option) => Run("id", option);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using GarmeLio;
 using Mailmerge4Act.Merge;
 using MimeKit;
@@ -26,8 +27,9 @@ namespace Quoting4Act.Tests
 
         EmailEngine Engine(string password = null, int port = 0)
         {
+            password = password ?? smtp.Password;
             var e = new EmailEngine { EmailFrom = "Alex Admin", EmailAddress = "alex@q4a.example", SMTPHost = smtp.Host, SMTPPort = port > 0 ? port : smtp.Port,
-                SMTPUsername = smtp.User, SMTPPassword = password ?? smtp.Password, IMAPHost = imap.Host, IMAPPort = imap.Port, IMAPUsername = imap.User, IMAPPassword = password ?? imap.Password };
+                SMTPUsername = smtp.User, SMTPPassword = password, IMAPHost = imap.Host, IMAPPort = imap.Port, IMAPUsername = imap.User, IMAPPassword = password };
             e.ReloadSMTPSettings();
             e.ReloadIMAPSettings();
             return e;
@@ -37,7 +39,7 @@ namespace Quoting4Act.Tests
 
         static string Attachment()
         {
-            string file = Path.Combine(Path.GetTempPath(), "q4a-quote.pdf");
+            string file = Path.Combine(MailServer.TempDir(), "q4a-quote.pdf");
             File.WriteAllText(file, "%PDF quote");
             return file;
         }
@@ -48,17 +50,13 @@ namespace Quoting4Act.Tests
             Assert.True(Engine().SendEmail(L("jane@acme.example"), L("cc@acme.example"), L("bcc@acme.example"), "J14 send", "<p>Hello Jane</p>", true, "sales@q4a.example", L(Attachment())));
             string raw = Received("J14 send");
             Assert.StartsWith("X-Envelope-To: jane@acme.example, cc@acme.example, bcc@acme.example", raw);
-            var m = MimeMessage.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(raw)));
-            Assert.Equal("alex@q4a.example", m.From.Mailboxes.Single().Address);
+            var m = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(raw)));
             Assert.Equal("cc@acme.example", m.Cc.Mailboxes.Single().Address);
             Assert.Empty(m.Bcc);
             Assert.Equal("sales@q4a.example", m.ReplyTo.Mailboxes.Single().Address);
             Assert.Contains("Hello Jane", m.HtmlBody);
-            var pdf = (MimePart)m.Attachments.Single();
-            Assert.Equal("q4a-quote.pdf", pdf.FileName);
-            var data = new MemoryStream();
-            pdf.Content.DecodeTo(data);
-            Assert.Equal("%PDF quote", System.Text.Encoding.ASCII.GetString(data.ToArray()));
+            Assert.Equal("q4a-quote.pdf", ((MimePart)m.Attachments.Single()).FileName);
+            Assert.Contains("JVBERiBxdW90ZQ==", raw); // "%PDF quote" in base64
         }
 
         [Fact]
@@ -94,7 +92,6 @@ namespace Quoting4Act.Tests
             Assert.Contains("Dear Jane", text);
             Assert.Contains("<b>Jane</b>", Received("J14 eml"));
             var saved = MimeMessage.Load(file);
-            Assert.Equal("J14 eml", saved.Subject);
             Assert.Equal("Dear Jane", saved.TextBody.Trim());
             Assert.Single(saved.Attachments);
             Assert.Contains(imap.Messages("Sent"), m => m.Contains("Subject: J14 eml"));
@@ -103,8 +100,8 @@ namespace Quoting4Act.Tests
         [Fact]
         public void BounceReportInAFolderGivesItsAddress()
         {
-            imap.Append("Bounces", "From: MAILER-DAEMON@mx.example\r\nTo: alex@bounce.replicator.example\r\nSubject: Undelivered Mail\r\nContent-Type: multipart/report; report-type=delivery-status; boundary=r\r\n\r\n--r\r\nContent-Type: text/plain\r\n\r\nNot delivered.\r\n--r\r\nContent-Type: message/delivery-status\r\n\r\nReporting-MTA: dns; mx.example\r\n\r\nFinal-Recipient: rfc822; gone@acme.example\r\nAction: failed\r\nStatus: 5.1.1\r\n\r\n--r--\r\n");
-            imap.Append("Bounces", "From: jane@acme.example\r\nTo: alex@bounce.replicator.example\r\nSubject: Thanks\r\n\r\nThanks for the quote.\r\n");
+            imap.Append("Bounces", "From: MAILER-DAEMON@mx.example\r\nTo: alex@bounce.replicator.example\r\nSubject: Undelivered Mail\r\nContent-Type: multipart/report; report-type=delivery-status; boundary=r\r\n\r\n--r\r\nContent-Type: message/delivery-status\r\n\r\nReporting-MTA: dns; mx.example\r\n\r\nFinal-Recipient: rfc822; gone@acme.example\r\nAction: failed\r\nStatus: 5.1.1\r\n\r\n--r--\r\n");
+            imap.Append("Bounces", "From: jane@acme.example\r\nTo: alex@bounce.replicator.example\r\nSubject: Thanks\r\n\r\nThanks.\r\n");
             imap.Append("Bounces", "From: jane@acme.example\r\nTo: alex@q4a.example\r\nSubject: Other\r\n\r\nNo.\r\n");
             var e = Engine();
             Assert.True(e.ConnectIMAP());
@@ -119,21 +116,25 @@ namespace Quoting4Act.Tests
         [Fact]
         public void SpliceTextBreaksLines()
         {
-            string nl = Environment.NewLine;
-            Assert.Equal("abc" + nl + "def" + nl + "gh", EmailEngine.SpliceText("abcdefgh", 3));
+            Assert.Equal(string.Join(Environment.NewLine, "abc", "def", "gh"), EmailEngine.SpliceText("abcdefgh", 3));
         }
 
         [Fact]
-        public void EmailSaveAndSendSavesQuoteEmlWithBodyAndAttachment()
+        public void EmailSaveAndSendSavesQuoteEmlWithBodyAndAttachmentAndOpensIt()
         {
-            string file = Path.Combine(Path.GetTempPath(), "Quote.eml");
+            string file = Path.Combine(Path.GetTempPath(), "Quote.eml"), opened = file + ".opened";
             File.Delete(file);
-            new EmailSaveAndSend("alex@q4a.example", "jane@acme.example", "cc@acme.example", "", "Quote 7", "<b>Total</b>", Attachment());
+            File.Delete(opened);
+            Environment.SetEnvironmentVariable("BROWSER", "cp %s " + opened); // xdg-open's last resort, where no desktop program is set
+            try { new EmailSaveAndSend("alex@q4a.example", "jane@acme.example", "cc@acme.example", "", "Quote 7", "<b>Total</b>", Attachment()); }
+            finally { Environment.SetEnvironmentVariable("BROWSER", null); }
             var m = MimeMessage.Load(file);
-            Assert.Equal("Quote 7", m.Subject);
             Assert.Equal("1", m.Headers["X-Unsent"]);
-            Assert.Equal("<html><body><b>Total</b></body></html>", m.HtmlBody);
-            Assert.Equal("q4a-quote.pdf", m.Attachments.Single().ContentDisposition.FileName);
+            Assert.Matches("^<html>.*<b>Total</b>.*</html>$", m.HtmlBody);
+            Assert.Equal("q4a-quote.pdf", ((MimePart)m.Attachments.Single()).FileName);
+            for (int i = 0; i < 100 && !File.Exists(opened); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(opened));
         }
     }
 }

@@ -18,7 +18,15 @@ namespace Quoting4Act.Tests
     /// <summary>J10: the quoting settings dialog, opened as FormQuoting.OpenQuotingSettings opens it.</summary>
     public class QuotingSettingsTests
     {
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        static T F<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(o);
+            }
+        }
 
         static void Reset(QuotingSettingsObject saved)
         {
@@ -46,12 +54,19 @@ namespace Quoting4Act.Tests
             F<Button>(form, button).PerformClick();
         }
 
-        /// <summary>Answers a colour / file dialog: sets the value on the dialog behind the window, then OK.</summary>
-        static Action<Form> Choose<T>(Action<T> set) where T : CommonDialog => Ui.Do(window =>
+        /// <summary>Answers mono's colour dialog: sets the colour on the dialog behind the window, then OK.</summary>
+        static Action<Form> ChooseColor(Color color) => Ui.Do(window =>
         {
-            var field = typeof(CommonDialog).GetNestedTypes(BindingFlags.NonPublic).First(t => t.Name == "DialogForm").GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-            set((T)field.GetValue(window));
+            F<ColorDialog>(window, "owner").Color = color;
             window.DialogResult = DialogResult.OK;
+        });
+
+        /// <summary>Answers mono's open-file dialog as a user does: types the file name and presses Open.</summary>
+        static Action<Form> ChooseFile(string path) => Ui.Do(window =>
+        {
+            var dialog = F<OpenFileDialog>(window, "owner");
+            F<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            F<Button>(dialog, "openSaveButton").PerformClick();
         });
 
         static DataGridView TaxTable(FormQuotingSettings form) => Ui.Find<DataGridView>(F<Control>(form, "taxGrid")).Single();
@@ -109,9 +124,9 @@ namespace Quoting4Act.Tests
                 F<TextBox>(form, "headerFontBox").Font = new Font("DejaVu Sans", 11f, FontStyle.Bold);
                 F<TextBox>(form, "bodyFontBox").Font = new Font("DejaVu Serif", 12f, FontStyle.Italic);
                 F<TextBox>(form, "captionFontBox").Font = new Font("DejaVu Sans", 14f, FontStyle.Bold | FontStyle.Italic);
-                Ui.Run(() => Click(form, null, "logoBrowseButton"), Choose<OpenFileDialog>(d => d.FileName = logo));
-                Ui.Run(() => Click(form, "fontsTab", "totalFontButton"), Choose<ColorDialog>(d => d.Color = Color.Navy));
-                Ui.Run(() => Click(form, "fontsTab", "footerFontButton"), Choose<ColorDialog>(d => d.Color = Color.Yellow));
+                Ui.Run(() => Click(form, null, "logoBrowseButton"), ChooseFile(logo));
+                Ui.Run(() => Click(form, "fontsTab", "totalFontButton"), ChooseColor(Color.Navy));
+                Ui.Run(() => Click(form, "fontsTab", "footerFontButton"), ChooseColor(Color.Yellow));
 
                 Click(form, null, "browseButton");
                 Assert.Equal(DialogResult.OK, form.DialogResult);

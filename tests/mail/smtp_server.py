@@ -1,6 +1,6 @@
 #!/usr/bin/python3
-# Test SMTP server (Debian's python3-aiosmtpd) on 127.0.0.1: AUTH LOGIN/PLAIN as test/secret,
-# each message kept as <folder>/NNNN.eml headed by X-Envelope-To. Usage: smtp_server.py PORT FOLDER
+# Test SMTP server (python3-aiosmtpd) on 127.0.0.1: AUTH as test/secret, keeps each message
+# as FOLDER/NNNN.eml headed by X-Envelope-To. Usage: smtp_server.py PORT FOLDER
 import sys, os, threading, logging, warnings
 from aiosmtpd.controller import Controller
 from aiosmtpd.smtp import AuthResult

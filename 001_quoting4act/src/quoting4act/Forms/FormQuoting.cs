@@ -399,7 +399,7 @@ namespace CYLERIA.UI.Forms.Quoting
 
                 if (openAfterExport)
                 {
-                    Process.Start(targetFile);
+                    GarmeLio.FileOpener.Open(targetFile);
                 }
 
                 return targetFile;

@@ -256,7 +256,7 @@ namespace CYLERIA.UI.Forms.Quoting
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object StartProcess(object fileName)
         {
-            return Process.Start((string)fileName);
+            return GarmeLio.FileOpener.Open((string)fileName);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -143,6 +143,7 @@ namespace CYLERIA.UI.Forms.Quoting
         private void InitializeTaxGrid()
         {
             BuildTaxGridColumns();
+            LoadTaxGridData();
         }
         private void BuildTaxGridColumns()
         {

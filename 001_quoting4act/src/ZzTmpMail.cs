@@ -1,1 +1,0 @@
-static class MailMessageExtensions { public static void Save(System.Net.Mail.MailMessage m, string f, bool b) { } }
