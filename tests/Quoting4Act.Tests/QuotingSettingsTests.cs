@@ -237,6 +237,9 @@ namespace Quoting4Act.Tests
                 Assert.Equal(new[] { "Test email sent. Please check your inbox" }, Ui.Run(() => Click(form, "optionsTab", "previewButton")));
                 Assert.Contains("sales@acme.example", server.ReceivedMessages().Single());
 
+                F<TextEdit>(form, "HeaderEdit").Text = "wrong";
+                Assert.Equal(new[] { "Error sending test email. Please check your inbox" }, Ui.Run(() => Click(form, "optionsTab", "previewButton")));
+
                 F<SpinEdit>(form, "discountSpin").Value = closedPort;
                 Assert.Equal(new[] { "Error sending test email. Please check your inbox" }, Ui.Run(() => Click(form, "optionsTab", "previewButton")));
                 Assert.Single(server.ReceivedMessages());
