@@ -5,14 +5,15 @@ using System.IO;
 
 namespace Chilkat
 {
-    /// <summary>A 30-day trial counted from the first unlock on this machine (date kept in ApplicationData/Chilkat/trial.txt).</summary>
+    /// <summary>A 30-day trial counted from the first unlock on this machine (date kept machine-wide in CommonApplicationData/Chilkat/trial.txt,
+    /// so no user setting starts it anew; like the real component, writing it first needs an administrator).</summary>
     internal static class Trial
     {
         internal const string Expired = "The 30-day Chilkat trial has expired; the component is locked.";
 
         internal static bool Unlock()
         {
-            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Chilkat", "trial.txt");
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Chilkat", "trial.txt");
             if (!File.Exists(file))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
