@@ -10,5 +10,5 @@ rc=0
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Quoting4Act.Tests.dll -parallel none "$@" | tee /dev/stderr \
   | sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' > summary.txt || rc=$?
 read -r total errors failed skipped < summary.txt || true
-echo "Tests: $((${total:-0} - ${failed:-0} - ${skipped:-0})) passed, $((${failed:-0} + ${errors:-0})) failed"
+echo; echo "Tests: $((${total:-0} - ${failed:-0} - ${skipped:-0})) passed, $((${failed:-0} + ${errors:-0})) failed"
 exit $rc
