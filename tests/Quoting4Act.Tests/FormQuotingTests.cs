@@ -214,10 +214,14 @@ namespace Quoting4Act.Tests
         {
             using (var smtp = SmtpTestServer.Start())
             {
-                SaveSettings(s => s.EmailPreferences = new EmailPreferences
+                SaveSettings(s =>
                 {
-                    SMTPServer = smtp.Host, SMTPPort = smtp.Port, SMTPUsername = smtp.User, SMTPPassword = smtp.Password,
-                    DisplayName = "Cyleria Sales", EmailAddress = "sales@cyleria.example",
+                    s.EmailPreferences = new EmailPreferences
+                    {
+                        SMTPServer = smtp.Host, SMTPPort = smtp.Port, SMTPUsername = smtp.User, SMTPPassword = smtp.Password,
+                        DisplayName = "Cyleria Sales", EmailAddress = "sales@cyleria.example",
+                    };
+                    s.EmailBody = "Dear customer," + Environment.NewLine + "our offer is attached.";
                 });
                 var app = App();
                 var opportunity = (Opportunity)app.ApplicationState.CurrentOpportunity;
@@ -241,6 +245,7 @@ namespace Quoting4Act.Tests
                     Assert.Contains("Quotation Q-0042-A attached", mail);
                     Assert.Contains("Quote_Q-0042-A.pdf", mail);
                     Assert.Contains("JVBER", mail); // base64 of "%PDF"
+                    Assert.Contains("Dear customer,<br>our offer is attached.", mail);
                 }
             }
         }

@@ -59,7 +59,7 @@ namespace CYLERIA.UI.Forms.Quoting
                 emailEngine.EmailAddress = preferences.EmailAddress;
                 emailEngine.ReloadSMTPSettings();
 
-                if (emailEngine.SendEmail(new List<string> { Email }, new List<string>(), new List<string>(), Subject, Body, false, "", new List<string> { QuoteFile }))
+                if (emailEngine.SendEmail(new List<string> { Email }, new List<string>(), new List<string>(), Subject, Body.Replace("\r\n", "\n").Replace("\n", "<br>"), false, "", new List<string> { QuoteFile }))
                 {
                     DialogResult = DialogResult.OK;
                     return;
