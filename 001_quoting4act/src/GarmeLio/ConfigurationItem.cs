@@ -3,8 +3,8 @@ using System.Drawing;
 
 namespace GarmeLio
 {
-    // The document settings that DocumentSettingsForm edits and ConfigurationStorage.ConfigurationFileStore stores as JSON.
-    public class ConfigurationItem
+    // The document settings fields, shared by the current settings and each named template.
+    public class DocumentSettings
     {
         public string imagePath = "";
 
@@ -31,7 +31,11 @@ namespace GarmeLio
         public string tableFont = (string)ResourceLookup.ResourceLookup.GetString(4688);
 
         public float tablefontSize = 9f;
+    }
 
+    // The document settings that DocumentSettingsForm edits and ConfigurationStorage.ConfigurationFileStore stores as JSON.
+    public class ConfigurationItem : DocumentSettings
+    {
         public Dictionary<string, float> TaxTypes = new Dictionary<string, float>();
 
         public List<CurrencyObject> CurrencyList = new List<CurrencyObject>();
@@ -39,35 +43,9 @@ namespace GarmeLio
         public List<TemplateItem> TemplateList = new List<TemplateItem>();
 
         // A named copy of the document settings, kept in TemplateList and shown by name in the template combo box.
-        public class TemplateItem
+        public class TemplateItem : DocumentSettings
         {
             public string Name = "";
-
-            public string imagePath = "";
-
-            public string footerText = "";
-
-            public string quoteProffix = "";
-
-            public string saleTaxNumber = "";
-
-            public string disclaimerText = "";
-
-            public string emailcontant = "";
-
-            public string Suffix = "";
-
-            public int colorName = Color.White.ToArgb();
-
-            public int FontColor = Color.Black.ToArgb();
-
-            public string titleFont = (string)ResourceLookup.ResourceLookup.GetString(4688);
-
-            public float titlefontSize = 12f;
-
-            public string tableFont = (string)ResourceLookup.ResourceLookup.GetString(4688);
-
-            public float tablefontSize = 9f;
 
             public override string ToString() => Name;
         }
