@@ -103,7 +103,7 @@ namespace GarmeLio
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.MSInternal", "CA904:DeclareTypesInMicrosoftOrSystemNamespace")]
 		protected override void UpdateEditText()
 		{
-			this.Text = "+" + this.Value.ToString("+#;-#;0");
+			this.Text = this.Value.ToString("+#;-#;0");
 		}
 
 		public CustomNumericUpDown_Currency()

@@ -51,9 +51,9 @@ namespace Quoting4Act.Tests
         static Action<Form> PickFont(Form owner, Font font) => d => { Get<FontDialog>(owner, "FontPicker").Font = font; d.DialogResult = DialogResult.OK; };
 
         [Fact]
-        public void WithoutFileShowsDefaultsAndLanguageLabels()
+        public void WithoutReadableFileShowsDefaultsAndLanguageLabels()
         {
-            FreshStore();
+            string path = FreshStore();
             using (var form = Open())
             {
                 var language = Quoting4ActLanguage.LanguageSelector.GetInstance();
@@ -73,6 +73,10 @@ namespace Quoting4Act.Tests
                 Assert.Empty(Currencies(form));
                 Assert.Empty(Get<ComboBox>(form, "TemplateComboBox").Items);
             }
+            File.WriteAllText(path, "{ not json"); // an unreadable file: the defaults are shown and stored over it
+            using (var form = Open())
+                Assert.Equal("DejaVu Sans", Get<TextBox>(form, "PrimaryFontBox").Font.Name);
+            Assert.NotNull(new ConfigurationFileStore().Load());
         }
 
         [Fact]

@@ -88,6 +88,8 @@ namespace Quoting4Act.Tests
                 Assert.Equal("Chair", view.GetRowCellValue(1, description));
                 Assert.Equal(182m, Convert.ToDecimal(view.GetRowCellValue(1, amount)));
                 Assert.Equal(482m, Convert.ToDecimal(amount.SummaryItem.SummaryValue));
+                var products = ((Opportunity)app.ApplicationState.CurrentOpportunity).GetProducts(new Act.Shared.Collections.SortCriteria[0]);
+                Assert.Equal(new object[] { "Height-adjustable", "" }, products.Select(p => p.Fields["HardwareIDDescription", FieldNameType.Alias]));
                 Assert.Equal(new[] { "Jane Buyer", "John Second" }, Get<ComboBoxEdit>(form, "ContactCombo").Properties.Items.Cast<object>().Select(c => c.ToString()));
                 Assert.Equal("Jane Buyer", Get<ComboBoxEdit>(form, "ContactCombo").SelectedItem.ToString());
                 Assert.Equal(new[] { "EUR", "USD" }, Get<ComboBoxEdit>(form, "StatusCombo").Properties.Items.Cast<object>().Select(c => c.ToString()));

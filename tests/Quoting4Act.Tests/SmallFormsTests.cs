@@ -30,7 +30,9 @@ namespace Quoting4Act.Tests
                 percent.Value = -3;
                 Assert.Equal("-3%", percent.Text);
                 currency.Value = 7;
-                Assert.Equal("++7", currency.Text);
+                Assert.Equal("+7", currency.Text);
+                currency.Value = -4;
+                Assert.Equal("-4", currency.Text);
                 Assert.Equal(2, host.Controls.Count);
             }
         }

@@ -121,6 +121,7 @@ namespace GarmeLio
             {
                 try
                 {
+                    configuration = configuration ?? new ConfigurationItem();
                     MatchesItem(configStore, configuration);
                 }
                 catch(Exception ex)

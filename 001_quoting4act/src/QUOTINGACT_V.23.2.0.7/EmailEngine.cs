@@ -305,16 +305,16 @@ namespace Mailmerge4Act.Merge
                         {
                             if (!String.IsNullOrEmpty(relatedItem.Title))
                             {
-                                if (relatedItem.Label.Contains(MessageFile))
+                                if (relatedItem.Label.Contains("image"))
                                 {
                                     email2.AddRelatedData2(relatedItem.Payload, relatedItem.Title);
                                     email2.AddRelatedHeader(xy, "Content-Id", "<" + relatedItem.Title + ">");
                                     email2.AddRelatedHeader(xy, "Content-Location", relatedItem.Title);
-                                    email2.AddRelatedHeader(xy, "Content-Disposition", "inline;filename=" + relatedItem.Title + "\"");
+                                    email2.AddRelatedHeader(xy, "Content-Disposition", "inline;filename=\"" + relatedItem.Title + "\"");
                                     email2.AddRelatedHeader(xy, "Content-Transfer-Encoding", "binary");
+                                    xy++;
                                 }
                             }
-                            xy++;
                         }
 
                         email2.Subject = subject;

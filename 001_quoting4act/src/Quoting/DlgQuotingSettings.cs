@@ -141,7 +141,7 @@ namespace CYLERIA.UI.Forms.Quoting
 		{
 			if (taxGridView.FocusedRowHandle >= 0)
 			{
-				quotingSettings.TaxSettings.RemoveAt(taxGridView.FocusedRowHandle);
+				quotingSettings.TaxSettings.RemoveAt(taxGridView.GetDataSourceRowIndex(taxGridView.FocusedRowHandle));
 				BindTaxGrid(quotingSettings);
 			}
 		}

@@ -245,6 +245,14 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        /// <summary>The index in the data source of the item a row handle (a row of the table) shows; -1 when there is none.</summary>
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            var table = GridControl?.Table;
+            var rows = GridControl?.Rows;
+            return table == null || rows == null || rowHandle < 0 || rowHandle >= table.Rows.Count ? -1 : rows.IndexOf(table.Rows[rowHandle].DataBoundItem);
+        }
+
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
             var rows = GridControl?.Rows;

@@ -58,9 +58,9 @@ namespace CYLERIA.UI.Forms.Quoting
                 if (hardwareIDUsed.HasValue == false)
                     opr.Fields[ResolveFieldName("HardwareIDUsed"), Act.Framework.MutableEntities.FieldNameType.Alias] = false;
 
-                var hardwareIDDescription = opr.Fields[ResolveFieldName("HardwareIDDescription"), Act.Framework.MutableEntities.FieldNameType.Alias] as Boolean?;
-                if (hardwareIDDescription.HasValue == false)
-                    opr.Fields[ResolveFieldName("HardwareIDDescription"), Act.Framework.MutableEntities.FieldNameType.Alias] = false;
+                var hardwareIDDescription = opr.Fields[ResolveFieldName("HardwareIDDescription"), Act.Framework.MutableEntities.FieldNameType.Alias] as string;
+                if (hardwareIDDescription == null)
+                    opr.Fields[ResolveFieldName("HardwareIDDescription"), Act.Framework.MutableEntities.FieldNameType.Alias] = "";
 
                 opr.Update();
 
