@@ -94,14 +94,14 @@ namespace CYLERIA.UI.Forms.Quoting {
 		}
 		#endregion
 
-		#region Methods - ToggleDescriptionEdit
+		#region Methods - HandleNewNumberClick
 		/// <summary>
-		/// Fills the description with the label from the settings.
+		/// Fills the quote number with a new number from the settings.
 		/// </summary>
 		/// <param name="sender">Object that raised the event</param>
 		/// <param name="e">Event arguments</param>
-		private void ToggleDescriptionEdit(object sender, EventArgs e) {
-			SetControlText(DescriptionEdit, GetSettingsLabel(true));
+		private void HandleNewNumberClick(object sender, EventArgs e) {
+			SetControlText(DescriptionEdit, GetQuoteNumberText(true));
 		}
 		#endregion
 
@@ -153,13 +153,13 @@ namespace CYLERIA.UI.Forms.Quoting {
 
 		#region Methods - Private
 
-		#region Methods - HandleFormLoad2
+		#region Methods - HandleCloseClick
 		/// <summary>
 		/// Closes the form
 		/// </summary>
 		/// <param name="sender">Object that raised the event</param>
 		/// <param name="e">Event arguments</param>
-		private void HandleFormLoad2(object sender, EventArgs e) {
+		private void HandleCloseClick(object sender, EventArgs e) {
 			CloseForm(this);
 		}
 		#endregion

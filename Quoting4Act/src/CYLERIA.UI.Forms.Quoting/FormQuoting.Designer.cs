@@ -91,7 +91,7 @@ namespace CYLERIA.UI.Forms.Quoting
             this.buttonReset.Size = new System.Drawing.Size(90, 26);
             this.buttonReset.TabIndex = 2;
             this.buttonReset.Text = "New Number";
-            this.buttonReset.Click += new System.EventHandler(this.ToggleDescriptionEdit);
+            this.buttonReset.Click += new System.EventHandler(this.HandleNewNumberClick);
             // 
             // labelCustomer
             // 
@@ -369,7 +369,7 @@ namespace CYLERIA.UI.Forms.Quoting
             this.buttonPrint.Size = new System.Drawing.Size(140, 26);
             this.buttonPrint.TabIndex = 0;
             this.buttonPrint.Text = "Preview";
-            this.buttonPrint.Click += new System.EventHandler(this.OnFormLoad);
+            this.buttonPrint.Click += new System.EventHandler(this.HandlePreviewClick);
             // 
             // buttonSave
             // 
@@ -414,7 +414,7 @@ namespace CYLERIA.UI.Forms.Quoting
             this.buttonClose.Size = new System.Drawing.Size(140, 26);
             this.buttonClose.TabIndex = 5;
             this.buttonClose.Text = "Close";
-            this.buttonClose.Click += new System.EventHandler(this.HandleFormLoad2);
+            this.buttonClose.Click += new System.EventHandler(this.HandleCloseClick);
             // 
             // FormQuoting
             // 

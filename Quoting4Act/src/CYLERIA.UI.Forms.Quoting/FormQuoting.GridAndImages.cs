@@ -52,9 +52,9 @@ namespace CYLERIA.UI.Forms.Quoting
       return new Bitmap((Bitmap) LoadImageFromStream(memoryStream));
     }
 
-    private void OnFormLoad(object a, EventArgs b)
+    private void HandlePreviewClick(object sender, EventArgs e)
     {
-      string str = GenerateQuotePdf(true);
+      GenerateQuotePdf(true);
     }
 
     public static string FixBase64ForImage(string Image)

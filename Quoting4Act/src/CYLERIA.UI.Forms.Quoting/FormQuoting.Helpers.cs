@@ -76,7 +76,7 @@ namespace CYLERIA.UI.Forms.Quoting
 
         internal static void CloseForm(object form) => ((Form)form).Close();
 
-        internal static object LoadConfig2(object manager) => ((QuotingConfigManager)manager).LoadConfig();
+        internal static object LoadConfig(object manager) => ((QuotingConfigManager)manager).LoadConfig();
 
         internal static void SetGridDataSource(object grid, object dataSource) => ((GridControl)grid).DataSource = dataSource;
 
@@ -127,7 +127,7 @@ namespace CYLERIA.UI.Forms.Quoting
             return string.IsNullOrEmpty((string)text);
         }
 
-        internal static bool SaveConfig2(object manager, object settings) => ((QuotingConfigManager)manager).SaveConfig((QuotingSettingsObject)settings);
+        internal static bool SaveConfig(object manager, object settings) => ((QuotingConfigManager)manager).SaveConfig((QuotingSettingsObject)settings);
 
         internal static object GetPrefix(object settings) => ((QuotingSettingsObject)settings).Prefix;
 
@@ -175,7 +175,7 @@ namespace CYLERIA.UI.Forms.Quoting
 
         internal static void SetSelectedIndex(object combo, int index) => ((ComboBoxEdit)combo).SelectedIndex = index;
 
-        internal static object GetContacts2(object opportunity, object sortCriteria) => ((Opportunity)opportunity).GetContacts((SortCriteria[])sortCriteria);
+        internal static object GetContacts(object opportunity, object sortCriteria) => ((Opportunity)opportunity).GetContacts((SortCriteria[])sortCriteria);
 
         internal static int GetDataCount(object list) => ((DataList<IData>)list).Count;
 
@@ -208,7 +208,7 @@ namespace CYLERIA.UI.Forms.Quoting
 
         internal static object GetOpportunities(object framework) => ((ActFramework)framework).Opportunities;
 
-        internal static object GetMutableEntityFieldDescriptors2(object manager) => ((MutableEntityManager)manager).GetMutableEntityFieldDescriptors();
+        internal static object GetMutableEntityFieldDescriptors(object manager) => ((MutableEntityManager)manager).GetMutableEntityFieldDescriptors();
 
         internal static int GetProductCount(object products) => ((DataList<OpportunityProduct>)products).Count;
 

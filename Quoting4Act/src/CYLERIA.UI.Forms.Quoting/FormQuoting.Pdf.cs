@@ -26,7 +26,7 @@ namespace CYLERIA.UI.Forms.Quoting
                 string templateFile = Path.Combine(
                     Path.GetTempPath(),
                     (string)SanitizeFileName(DescriptionEdit.Text.Trim() + LookupByIndex(1430)));
-                SaveFileBytes(templateFile, GetDefaultService());
+                SaveFileBytes(templateFile, GetQuoteTemplate());
 
                 decimal adjustmentSum = default(decimal);
                 float totalTaxRate = 0.0F;

@@ -9,7 +9,7 @@ namespace CYLERIA.UI.Forms.Quoting
 {
     public partial class FormQuoting : DevExpress.XtraEditors.XtraForm
     {
-        private void SaveQuote()
+        private void LoadContacts()
         {
             var contacts = opportunity.GetContacts(new Act.Shared.Collections.SortCriteria[0]);
             if (contacts == null || contacts.Count == 0)

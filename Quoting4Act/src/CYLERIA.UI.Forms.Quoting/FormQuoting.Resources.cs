@@ -7,7 +7,7 @@ namespace CYLERIA.UI.Forms.Quoting
     {
         internal static string LookupByIndex(int index) => (string)ResourceLookup.ResourceLookup.GetString(index);
 
-        internal static object GetDefaultService()
+        internal static object GetQuoteTemplate()
         {
             using (Stream stream = typeof(FormQuoting).Assembly.GetManifestResourceStream("Quoting4Act.QuoteTemplate.html"))
             using (MemoryStream memoryStream = new MemoryStream())

@@ -134,7 +134,7 @@ namespace CYLERIA.UI.Forms.Quoting
         private void LoadSettings()
         {
             var manager = new QuotingConfigManager();
-            Settings = (QuotingSettingsObject)LoadConfig2(manager);
+            Settings = (QuotingSettingsObject)LoadConfig(manager);
             if (Settings == null)
             {
                 Settings = new QuotingSettingsObject();
@@ -177,7 +177,7 @@ namespace CYLERIA.UI.Forms.Quoting
         private void RefreshQuoteControls()
         {
             BuildProductTable();
-            SaveQuote();
+            LoadContacts();
             LoadComboBoxItems();
             UpdateExpiryDate();
             LoadOpportunityValues();
@@ -201,9 +201,9 @@ namespace CYLERIA.UI.Forms.Quoting
             else
                 EndDateEdit.DateTime = opportunity.EstimatedCloseDate;
 
-            DescriptionEdit.Text = GetSettingsLabel(false);
+            DescriptionEdit.Text = GetQuoteNumberText(false);
         }
-        private string GetSettingsLabel(bool createNew)
+        private string GetQuoteNumberText(bool createNew)
         {
             string quoteNumber = "";
             if (!createNew)
@@ -215,11 +215,11 @@ namespace CYLERIA.UI.Forms.Quoting
                 return quoteNumber;
 
             var manager = new QuotingConfigManager();
-            Settings = (QuotingSettingsObject)LoadConfig2(manager);
+            Settings = (QuotingSettingsObject)LoadConfig(manager);
             if (Settings == null)
             {
                 Settings = new QuotingSettingsObject();
-                SaveConfig2(manager, Settings);
+                SaveConfig(manager, Settings);
             }
 
             string prefix = (string)GetPrefix(Settings);
@@ -236,7 +236,7 @@ namespace CYLERIA.UI.Forms.Quoting
                 number++;
                 SetQuoteNumber(Settings, number.ToString());
             }
-            SaveConfig2(manager, Settings);
+            SaveConfig(manager, Settings);
 
             string format = LookupByIndex(536) + GetMinDigits(Settings).ToString() + LookupByIndex(548);
             return prefix + string.Format(format, number) + suffix;

@@ -444,7 +444,7 @@ namespace CYLERIA.UI.Forms.Quoting
             this.footerFontButton.TabIndex = 30;
             this.footerFontButton.Text = "...";
             this.footerFontButton.UseVisualStyleBackColor = true;
-            this.footerFontButton.Click += new System.EventHandler(this.PickBackgroundColor);
+            this.footerFontButton.Click += new System.EventHandler(this.PickTextColor);
             // 
             // colorBox
             // 
@@ -465,7 +465,7 @@ namespace CYLERIA.UI.Forms.Quoting
             this.totalFontButton.TabIndex = 28;
             this.totalFontButton.Text = "...";
             this.totalFontButton.UseVisualStyleBackColor = true;
-            this.totalFontButton.Click += new System.EventHandler(this.PickTextColor);
+            this.totalFontButton.Click += new System.EventHandler(this.PickBackgroundColor);
             // 
             // backColorBox
             // 
@@ -577,7 +577,7 @@ namespace CYLERIA.UI.Forms.Quoting
             this.previewButton.Size = new System.Drawing.Size(117, 23);
             this.previewButton.TabIndex = 203;
             this.previewButton.Text = "";
-            this.previewButton.Click += new System.EventHandler(this.OnTestMergeClick);
+            this.previewButton.Click += new System.EventHandler(this.OnTestSmtpClick);
             // 
             // isActiveCheck
             // 

@@ -29,7 +29,7 @@ namespace CYLERIA.UI.Forms.Quoting
 			grid.Columns[1].ColumnEdit = repositoryItemSpinEdit;
 		}
 
-		private void openLogo1_Click(object sender, EventArgs e)
+		private void OnLogoBrowseClick(object sender, EventArgs e)
 		{
 			using (OpenFileDialog Ofd = new OpenFileDialog() { Filter = "Select Logo1 Image|*.png;" })
 			{
@@ -92,13 +92,13 @@ namespace CYLERIA.UI.Forms.Quoting
 					SMTPSSL = isDefaultCheck.Checked,
 					SMTPTLS = isActiveCheck.Checked
 				},
-				DocumentFont = oUTRVqKvan.Font.Name,
+				DocumentFont = headerFontBox.Font.Name,
 				DocumentFontProperties =
 				{
-					IsBold = oUTRVqKvan.Font.Bold,
-					IsItalic = oUTRVqKvan.Font.Italic
+					IsBold = headerFontBox.Font.Bold,
+					IsItalic = headerFontBox.Font.Italic
 				},
-				DocumentFontSize = oUTRVqKvan.Font.SizeInPoints,
+				DocumentFontSize = headerFontBox.Font.SizeInPoints,
 				HeaderFont = bodyFontBox.Font.Name,
 				HeaderFontProperties =
 				{
@@ -146,7 +146,7 @@ namespace CYLERIA.UI.Forms.Quoting
 			}
 		}
 
-		private void OnTestMergeClick(object sender, EventArgs e)
+		private void OnTestSmtpClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -200,15 +200,15 @@ namespace CYLERIA.UI.Forms.Quoting
 		private void OnSelectFontForHeader(object sender, EventArgs e)
 		{
 			var FD = new FontDialog();
-			if (oUTRVqKvan.Font != null)
+			if (headerFontBox.Font != null)
 			{
-				FD.Font = oUTRVqKvan.Font;
+				FD.Font = headerFontBox.Font;
 			}
 
 			var result = FD.ShowDialog();
 			if (result == DialogResult.OK)
 			{
-				oUTRVqKvan.Font = FD.Font;
+				headerFontBox.Font = FD.Font;
 			}
 		}
 	}

@@ -9,11 +9,6 @@ namespace CYLERIA.UI.Forms.Quoting
 {
     public partial class FormQuotingSettings : XtraForm
     {
-        // the document-font box (the box OnSelectFontForHeader sets)
-        private TextBox oUTRVqKvan => headerFontBox;
-
-        private void OnLogoBrowseClick(object sender, EventArgs e) => openLogo1_Click(sender, e);
-
         private void OnCancelClick(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;

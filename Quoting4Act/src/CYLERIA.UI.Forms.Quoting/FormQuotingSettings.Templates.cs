@@ -23,7 +23,7 @@ namespace CYLERIA.UI.Forms.Quoting
             this.PopulateTemplateCombo();
         }
 
-        private void PickTextColor(object sender, EventArgs e)
+        private void PickBackgroundColor(object sender, EventArgs e)
         {
             ColorDialog colorDialog = new ColorDialog();
             if (colorDialog.ShowDialog() != DialogResult.OK)
@@ -33,7 +33,7 @@ namespace CYLERIA.UI.Forms.Quoting
             this.colorBox.BackColor = colorDialog.Color;
         }
 
-        private void PickBackgroundColor(object sender, EventArgs e)
+        private void PickTextColor(object sender, EventArgs e)
         {
             ColorDialog colorDialog = new ColorDialog();
             if (colorDialog.ShowDialog() != DialogResult.OK)

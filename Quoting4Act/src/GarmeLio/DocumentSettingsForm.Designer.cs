@@ -64,13 +64,13 @@ namespace GarmeLio
             this.templateLabel = new System.Windows.Forms.Label();
             this.deleteTemplateButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
-            BeginInit2(this.previewPictureBox);
+            BeginInit(this.previewPictureBox);
             SuspendControlLayout(this.settingsTabs);
             SuspendControlLayout(this.generalTab);
             SuspendControlLayout(this.taxTab);
-            BeginInit2(this.TaxGrid);
+            BeginInit(this.TaxGrid);
             SuspendControlLayout(this.currencyTab);
-            BeginInit2(this.CurrencyGrid);
+            BeginInit(this.CurrencyGrid);
             SuspendContainerLayout(this);
             // 
             // imagePathLabel
@@ -437,7 +437,7 @@ namespace GarmeLio
             SetControlTabIndex(this.removeButton, 3);
             SetControlText(this.removeButton, "Remove");
             SetButtonUseVisualStyleBackColor(this.removeButton, true);
-            AddControlClickHandler(this.removeButton, new System.EventHandler(this.HandleSyncCurrencies));
+            AddControlClickHandler(this.removeButton, new System.EventHandler(this.HandleRemoveCurrency));
             // 
             // editButton
             // 
@@ -447,7 +447,7 @@ namespace GarmeLio
             SetControlTabIndex(this.editButton, 4);
             SetControlText(this.editButton, "Set as default");
             SetButtonUseVisualStyleBackColor(this.editButton, true);
-            AddControlClickHandler(this.editButton, new System.EventHandler(this.HandleSaveCurrencies));
+            AddControlClickHandler(this.editButton, new System.EventHandler(this.HandleSetDefaultCurrency));
             // 
             // currencyTab
             // 
@@ -571,14 +571,14 @@ namespace GarmeLio
             SetFormStartPosition(this, FormStartPosition.CenterParent);
             SetControlText(this, "Document Settings");
             AddFormLoadHandler(this, new System.EventHandler(this.LoadSettingsIntoControls));
-            EndInit2(this.previewPictureBox);
+            EndInit(this.previewPictureBox);
             ResumeControlLayout(this.settingsTabs, false);
             ResumeControlLayout(this.generalTab, false);
             PerformControlLayout(this.generalTab);
             ResumeControlLayout(this.taxTab, false);
-            EndInit2(this.TaxGrid);
+            EndInit(this.TaxGrid);
             ResumeControlLayout(this.currencyTab, false);
-            EndInit2(this.CurrencyGrid);
+            EndInit(this.CurrencyGrid);
             ResumeContainerLayout(this, false);
             PerformControlLayout(this);
         }

@@ -12,7 +12,7 @@ namespace GarmeLio
 			DialogResult dialogResult = ColorPicker.ShowDialog();
 			if (dialogResult == DialogResult.OK)
 			{
-				gShKq7hble.BackColor = ColorPicker.Color;
+				BackColorBox.BackColor = ColorPicker.Color;
 				ForeColorBox.BackColor = ColorPicker.Color;
 			}
 		}
@@ -30,12 +30,12 @@ namespace GarmeLio
 		{
 			if (PrimaryFontBox.Font != null)
 			{
-				a0LKkTynkL.Font = PrimaryFontBox.Font;
+				FontPicker.Font = PrimaryFontBox.Font;
 			}
-			DialogResult dialogResult = a0LKkTynkL.ShowDialog();
+			DialogResult dialogResult = FontPicker.ShowDialog();
 			if (dialogResult == DialogResult.OK)
 			{
-				PrimaryFontBox.Font = a0LKkTynkL.Font;
+				PrimaryFontBox.Font = FontPicker.Font;
 			}
 		}
 
@@ -47,12 +47,12 @@ namespace GarmeLio
 		{
 			if (SecondaryFontBox.Font != null)
 			{
-				a0LKkTynkL.Font = SecondaryFontBox.Font;
+				FontPicker.Font = SecondaryFontBox.Font;
 			}
-			DialogResult dialogResult = a0LKkTynkL.ShowDialog();
+			DialogResult dialogResult = FontPicker.ShowDialog();
 			if (dialogResult == DialogResult.OK)
 			{
-				SecondaryFontBox.Font = a0LKkTynkL.Font;
+				SecondaryFontBox.Font = FontPicker.Font;
 			}
 		}
 
@@ -70,7 +70,7 @@ namespace GarmeLio
 			SetupCurrencyGrid();
 		}
 
-		private void HandleSyncCurrencies(object sender, EventArgs e)
+		private void HandleRemoveCurrency(object sender, EventArgs e)
 		{
 			if (CurrencyGrid.SelectedRows.Count == 0)
 			{
@@ -81,7 +81,7 @@ namespace GarmeLio
 			SetupCurrencyGrid();
 		}
 
-		private void HandleSaveCurrencies(object sender, EventArgs e)
+		private void HandleSetDefaultCurrency(object sender, EventArgs e)
 		{
 			if (CurrencyGrid.SelectedRows.Count == 0)
 			{
@@ -112,9 +112,9 @@ namespace GarmeLio
 			}
 			ConfigurationItem.TemplateItem template = new ConfigurationItem.TemplateItem();
 			SetTemplateName(template, matcher.resp.Trim());
-			SetTemplateColorName(template, gShKq7hble.BackColor.ToArgb());
+			SetTemplateColorName(template, BackColorBox.BackColor.ToArgb());
 			SetTemplateDisclaimer(template, SubtitleTextBox.Text);
-			SetTemplateEmail(template, nVhKarfe88.Text);
+			SetTemplateEmail(template, EmailTextBox.Text);
 			SetTemplateFontColor(template, ForeColorBox.ForeColor.ToArgb());
 			SetTemplateFooter(template, DescriptionTextBox.Text);
 			SetTemplateImagePath(template, TitleTextBox.Text);
@@ -171,12 +171,12 @@ namespace GarmeLio
 			HeaderTextBox.Text = quotePrefix;
 			FooterTextBox.Text = saleTaxNumber;
 			SubtitleTextBox.Text = disclaimerText;
-			nVhKarfe88.Text = emailContact;
-			gShKq7hble.BackColor = Color.FromArgb(GetTemplateColorName(template));
-			ForeColorBox.BackColor = gShKq7hble.BackColor;
+			EmailTextBox.Text = emailContact;
+			BackColorBox.BackColor = Color.FromArgb(GetTemplateColorName(template));
+			ForeColorBox.BackColor = BackColorBox.BackColor;
 			ForeColorBox.ForeColor = Color.FromArgb(GetTemplateFontColor(template));
 			PrimaryFontBox.Font = new Font((string)GetTemplateTitleFont(template), GetTemplateTitleFontSize(template));
-			SecondaryFontBox.Font = new Font((string)GetTableFont(template), GetTableFontSize2(template));
+			SecondaryFontBox.Font = new Font((string)GetTemplateTableFont(template), GetTemplateTableFontSize(template));
 		}
 
 		private void HandleDeleteTemplate(object sender, EventArgs e)

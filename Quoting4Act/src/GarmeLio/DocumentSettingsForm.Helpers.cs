@@ -53,7 +53,7 @@ namespace GarmeLio
             return Color.Black;
         }
 
-        internal static object GetCheckerValue(object store)
+        internal static object LoadConfiguration(object store)
         {
             return ((ConfigurationStorage.ConfigurationFileStore)store).Load();
         }
@@ -103,7 +103,7 @@ namespace GarmeLio
             return ((string)first).Equals((string)second);
         }
 
-        internal static bool MatchesItem(object store, object configuration)
+        internal static bool SaveConfiguration(object store, object configuration)
         {
             return ((ConfigurationStorage.ConfigurationFileStore)store).Save((ConfigurationItem)configuration);
         }
@@ -153,7 +153,7 @@ namespace GarmeLio
             ((Control)control).Font = (Font)font;
         }
 
-        internal static object GetTableFont2(object configuration)
+        internal static object GetTableFont(object configuration)
         {
             return ((ConfigurationItem)configuration).tableFont;
         }

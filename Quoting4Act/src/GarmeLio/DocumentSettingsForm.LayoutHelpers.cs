@@ -8,15 +8,15 @@ namespace GarmeLio
     {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTableFont(object a) => ((ConfigurationItem.TemplateItem)a).tableFont;
+        internal static object GetTemplateTableFont(object a) => ((ConfigurationItem.TemplateItem)a).tableFont;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static float GetTableFontSize2(object a) => ((ConfigurationItem.TemplateItem)a).tablefontSize;
+        internal static float GetTemplateTableFontSize(object a) => ((ConfigurationItem.TemplateItem)a).tablefontSize;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object a, bool b) => ((DocumentSettingsForm)a).Dispose(b);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Type GetTypeFromHandle(System.RuntimeTypeHandle a) { return Type.GetTypeFromHandle(a); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BeginInit2(object a) => ((System.ComponentModel.ISupportInitialize)a).BeginInit();
+        internal static void BeginInit(object a) => ((System.ComponentModel.ISupportInitialize)a).BeginInit();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SuspendControlLayout(object a) => ((System.Windows.Forms.Control)a).SuspendLayout();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -128,7 +128,7 @@ namespace GarmeLio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddFormLoadHandler(object a, object b) => ((System.Windows.Forms.Form)a).Load += (System.EventHandler)b;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void EndInit2(object a) => ((System.ComponentModel.ISupportInitialize)a).EndInit();
+        internal static void EndInit(object a) => ((System.ComponentModel.ISupportInitialize)a).EndInit();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ResumeControlLayout(object a, bool b) => ((System.Windows.Forms.Control)a).ResumeLayout(b);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

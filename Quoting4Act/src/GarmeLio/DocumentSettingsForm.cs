@@ -107,7 +107,7 @@ namespace GarmeLio
             string emailContact = "";
             try
             {
-                configuration = (ConfigurationItem)GetCheckerValue(configStore);
+                configuration = (ConfigurationItem)LoadConfiguration(configStore);
                 if (configuration == null)
                     configuration = new ConfigurationItem();
                 imagePath = (string)GetImagePath(configuration);
@@ -122,7 +122,7 @@ namespace GarmeLio
                 try
                 {
                     configuration = configuration ?? new ConfigurationItem();
-                    MatchesItem(configStore, configuration);
+                    SaveConfiguration(configStore, configuration);
                 }
                 catch(Exception ex)
                 {
@@ -151,7 +151,7 @@ namespace GarmeLio
             ForeColorBox.ForeColor = Color.FromArgb(GetFontColor(configuration));
                         
             PrimaryFontBox.Font = new Font((string)GetTitleFont(configuration), GetTitleFontSize(configuration));
-            SecondaryFontBox.Font = new Font((string)GetTableFont2(configuration), GetTableFontSize(configuration));
+            SecondaryFontBox.Font = new Font((string)GetTableFont(configuration), GetTableFontSize(configuration));
 
             SetupCurrencyGrid();
             PopulateTemplateCombo();
@@ -215,7 +215,7 @@ namespace GarmeLio
                     this.configuration.TaxTypes.Add(row.Cells[0].Value.ToString(), float.Parse(value));
                 }
                 
-                MatchesItem(this.configStore, this.configuration);
+                SaveConfiguration(this.configStore, this.configuration);
                 this.Close();
             }
             catch (Exception ex)

@@ -6,14 +6,7 @@ namespace GarmeLio
     public partial class DocumentSettingsForm : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetResourceText(int a) => ResourceLookup.ResourceLookup.GetString(a);
-
-        // the obfuscated names quoting4act/DocumentSettingsForm.cs uses for the declared fields
-        private TextBox gShKq7hble => BackColorBox;
-
-        private FontDialog a0LKkTynkL => FontPicker;
-
-        private TextBox nVhKarfe88 => EmailTextBox;
+        internal static object GetResourceText(int id) => ResourceLookup.ResourceLookup.GetString(id);
 
         private sealed class CurrencyComparer
         {
