@@ -92,12 +92,12 @@ namespace Quoting4Act.Tests
                 Assert.Equal(new object[] { "Height-adjustable", "" }, products.Select(p => p.Fields["HardwareIDDescription", FieldNameType.Alias]));
                 Assert.Equal(new[] { "Jane Buyer", "John Second" }, Get<ComboBoxEdit>(form, "ContactCombo").Properties.Items.Cast<object>().Select(c => c.ToString()));
                 Assert.Equal("Jane Buyer", Get<ComboBoxEdit>(form, "ContactCombo").SelectedItem.ToString());
-                Assert.Equal(new[] { "EUR", "USD" }, Get<ComboBoxEdit>(form, "StatusCombo").Properties.Items.Cast<object>().Select(c => c.ToString()));
-                Assert.Equal("EUR", Get<ComboBoxEdit>(form, "StatusCombo").Text);
+                Assert.Equal(new[] { "EUR", "USD" }, Get<ComboBoxEdit>(form, "CurrencyCombo").Properties.Items.Cast<object>().Select(c => c.ToString()));
+                Assert.Equal("EUR", Get<ComboBoxEdit>(form, "CurrencyCombo").Text);
                 Assert.Equal(1000m, Get<SpinEdit>(form, "AmountSpin").Value);
                 var taxes = Get<GridView>(form, "gridViewTax");
                 Assert.Equal("PST", taxes.GetRowCellValue(1, taxes.Columns["Name"]));
-                Assert.Equal("Q-0042-A", Get<TextEdit>(form, "DescriptionEdit").Text);
+                Assert.Equal("Q-0042-A", Get<TextEdit>(form, "QuoteNumberEdit").Text);
                 Assert.Equal("42", ((QuotingSettingsObject)new QuotingConfigManager().LoadConfig()).QuoteNumber);
             }
             Assert.True(form.IsDisposed); // Dispose returns (it used to call itself without end)
@@ -111,9 +111,9 @@ namespace Quoting4Act.Tests
             Open((Opportunity)app.ApplicationState.CurrentOpportunity, out FormQuoting form);
             using (form)
             {
-                Assert.Equal("999", Get<TextEdit>(form, "DescriptionEdit").Text);
-                Click(form, "buttonReset");
-                Assert.Equal("1000", Get<TextEdit>(form, "DescriptionEdit").Text);
+                Assert.Equal("999", Get<TextEdit>(form, "QuoteNumberEdit").Text);
+                Click(form, "buttonNewNumber");
+                Assert.Equal("1000", Get<TextEdit>(form, "QuoteNumberEdit").Text);
                 Assert.Equal("1000", ((QuotingSettingsObject)new QuotingConfigManager().LoadConfig()).QuoteNumber);
             }
         }
@@ -126,7 +126,7 @@ namespace Quoting4Act.Tests
             var app = App();
             Open((Opportunity)app.ApplicationState.CurrentOpportunity, out FormQuoting form);
             using (form)
-                Assert.Equal("1", Get<TextEdit>(form, "DescriptionEdit").Text);
+                Assert.Equal("1", Get<TextEdit>(form, "QuoteNumberEdit").Text);
             Assert.Equal("1", ((QuotingSettingsObject)new QuotingConfigManager().LoadConfig()).QuoteNumber);
         }
 
@@ -197,7 +197,7 @@ namespace Quoting4Act.Tests
             using (form)
             {
                 Get<SpinEdit>(form, "AmountSpin").Value = 750m;
-                Get<ComboBoxEdit>(form, "StatusCombo").SelectedIndex = 1;
+                Get<ComboBoxEdit>(form, "CurrencyCombo").SelectedIndex = 1;
                 Assert.Single(Ui.Run(() => Click(form, "buttonSave")));
                 Assert.Equal("Q-0042-A", Field(opportunity, "Quote_No_PELTERIA"));
                 Assert.Equal(750m, Convert.ToDecimal(Field(opportunity, "Amount")));
@@ -231,7 +231,7 @@ namespace Quoting4Act.Tests
                 using (form)
                 {
                     string to = null, subject = null;
-                    var seen = Ui.Run(() => Click(form, "buttonCancel"), Ui.Do(dialog =>
+                    var seen = Ui.Run(() => Click(form, "buttonSendEmail"), Ui.Do(dialog =>
                     {
                         to = Named<TextEdit>(dialog, "EmailEdit").Text;
                         subject = Named<TextEdit>(dialog, "SubjectEdit").Text;
@@ -261,7 +261,7 @@ namespace Quoting4Act.Tests
             using (form)
             {
                 DialogResult afterSend = DialogResult.OK;
-                var seen = Ui.Run(() => Click(form, "buttonCancel"), Ui.Do(dialog => dialog.BeginInvoke((Action)(() =>
+                var seen = Ui.Run(() => Click(form, "buttonSendEmail"), Ui.Do(dialog => dialog.BeginInvoke((Action)(() =>
                 {
                     Named<SimpleButton>(dialog, "buttonSend").PerformClick(); // the error box is answered meanwhile
                     afterSend = dialog.DialogResult;

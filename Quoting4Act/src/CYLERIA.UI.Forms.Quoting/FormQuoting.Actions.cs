@@ -42,20 +42,20 @@ namespace CYLERIA.UI.Forms.Quoting {
 			strPdfPath = GenerateQuotePdf(false);
 			ApplyQuoteFields();
 
-			if (IsChecked(SendCopyCheck)) {
+			if (IsChecked(OpenPdfCheck)) {
 				StartProcess(strPdfPath);
 			}
 
-			if (IsChecked(IncludeTaxCheck)) {
+			if (IsChecked(SendEmailCheck)) {
 				fqeEmail = new FormQuotingEmail();
 				using (fqeEmail) {
-					string strAttachmentPath = (string)CombinePath(TemplatePath, ConcatThreeStrings(LookupByIndex(1884), SanitizeFileName(GetControlText(DescriptionEdit)), LookupByIndex(2250)));
+					string strAttachmentPath = (string)CombinePath(TemplatePath, ConcatThreeStrings(LookupByIndex(1884), SanitizeFileName(GetControlText(QuoteNumberEdit)), LookupByIndex(2250)));
 
 					CopyFile(strPdfPath, strAttachmentPath);
 					SetOpportunity(fqeEmail, opportunity);
 					SetEmail(fqeEmail, GetValidEmailAddress((Contact)GetSelectedItem(ContactCombo)));
 					SetQuoteFile(fqeEmail, strAttachmentPath);
-					SetSubject(fqeEmail, ConcatThreeStrings(LookupByIndex(2262), GetControlText(DescriptionEdit), LookupByIndex(2290)));
+					SetSubject(fqeEmail, ConcatThreeStrings(LookupByIndex(2262), GetControlText(QuoteNumberEdit), LookupByIndex(2290)));
 					SetBody(fqeEmail, GetEmailBody(Settings));
 					ShowModalDialog(fqeEmail);
 					DeleteFile(strAttachmentPath);
@@ -71,13 +71,13 @@ namespace CYLERIA.UI.Forms.Quoting {
 		/// Writes the Quote information back to the Opportunity.
 		/// </summary>
 		private void ApplyQuoteFields() {
-			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(502)), opportunity, GetControlText(DescriptionEdit));
+			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(502)), opportunity, GetControlText(QuoteNumberEdit));
 			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(358)), opportunity, (object)GetSpinValue(AmountSpin));
 			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(418)), opportunity, (object)GetSpinValue(QuantitySpin));
-			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(554)), opportunity, GetControlText(StatusCombo));
-			SetEstimatedCloseDate(opportunity, GetSelectedDate(StartDateEdit));
-			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(466)), opportunity, (object)GetSelectedDate(EndDateEdit));
-			SetActualCloseDate(opportunity, GetSelectedDate(StartDateEdit));
+			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(554)), opportunity, GetControlText(CurrencyCombo));
+			SetEstimatedCloseDate(opportunity, GetSelectedDate(CloseDateEdit));
+			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(466)), opportunity, (object)GetSelectedDate(ValidUntilEdit));
+			SetActualCloseDate(opportunity, GetSelectedDate(CloseDateEdit));
 			UpdateEntity(opportunity);
 		}
 		#endregion
@@ -89,7 +89,7 @@ namespace CYLERIA.UI.Forms.Quoting {
 		/// <param name="sender">Object that raised the event</param>
 		/// <param name="e">Event arguments</param>
 		private void HandleSendClick(object sender, EventArgs e) {
-			SetChecked(IncludeTaxCheck, true);
+			SetChecked(SendEmailCheck, true);
 			SendQuote(null, null);
 		}
 		#endregion
@@ -101,7 +101,7 @@ namespace CYLERIA.UI.Forms.Quoting {
 		/// <param name="sender">Object that raised the event</param>
 		/// <param name="e">Event arguments</param>
 		private void HandleNewNumberClick(object sender, EventArgs e) {
-			SetControlText(DescriptionEdit, GetQuoteNumberText(true));
+			SetControlText(QuoteNumberEdit, GetQuoteNumberText(true));
 		}
 		#endregion
 
@@ -121,7 +121,7 @@ namespace CYLERIA.UI.Forms.Quoting {
 			hstCurrentProjectHistory = (History)CreateHistoryEntry(GetHistories(GetActFramework(application)));
 			SetOpportunityList(hstCurrentProjectHistory, GetOpportunityList(GetOpportunities(GetActFramework(application)), opportunity));
 			SetHistoryType(hstCurrentProjectHistory, new HistoryType(SystemHistoryType.Attachment));
-			SetAttachment(hstCurrentProjectHistory, CreateFileAttachment(GetSupplementalFileManager(GetActFramework(application)), AttachmentMate.History, strDocumentPath, ConcatThreeStrings(LookupByIndex(1884), SanitizeFileName(GetControlText(DescriptionEdit)), LookupByIndex(2250)), false));
+			SetAttachment(hstCurrentProjectHistory, CreateFileAttachment(GetSupplementalFileManager(GetActFramework(application)), AttachmentMate.History, strDocumentPath, ConcatThreeStrings(LookupByIndex(1884), SanitizeFileName(GetControlText(QuoteNumberEdit)), LookupByIndex(2250)), false));
 			SetManageUserId(hstCurrentProjectHistory, GetUserId(GetCurrentUser(GetActFramework(application))));
 			SetCreateUserId(hstCurrentProjectHistory, GetUserId(GetCurrentUser(GetActFramework(application))));
 			SetStartTime(hstCurrentProjectHistory, GetCurrentDateTime());

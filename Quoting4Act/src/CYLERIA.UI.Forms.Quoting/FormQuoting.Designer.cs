@@ -10,88 +10,88 @@ namespace CYLERIA.UI.Forms.Quoting
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelTitle = new DevExpress.XtraEditors.LabelControl();
-            this.DescriptionEdit = new DevExpress.XtraEditors.TextEdit();
-            this.buttonReset = new DevExpress.XtraEditors.SimpleButton();
+            this.labelQuoteNumber = new DevExpress.XtraEditors.LabelControl();
+            this.QuoteNumberEdit = new DevExpress.XtraEditors.TextEdit();
+            this.buttonNewNumber = new DevExpress.XtraEditors.SimpleButton();
             this.labelCustomer = new DevExpress.XtraEditors.LabelControl();
             this.ContactCombo = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.labelTaxRate = new DevExpress.XtraEditors.LabelControl();
-            this.StatusCombo = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.labelDiscount = new DevExpress.XtraEditors.LabelControl();
+            this.labelCurrency = new DevExpress.XtraEditors.LabelControl();
+            this.CurrencyCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.labelAmount = new DevExpress.XtraEditors.LabelControl();
             this.AmountSpin = new DevExpress.XtraEditors.SpinEdit();
-            this.labelMargin = new DevExpress.XtraEditors.LabelControl();
+            this.labelQuantity = new DevExpress.XtraEditors.LabelControl();
             this.QuantitySpin = new DevExpress.XtraEditors.SpinEdit();
             this.tabControl = new DevExpress.XtraTab.XtraTabControl();
-            this.tabPageGeneral = new DevExpress.XtraTab.XtraTabPage();
+            this.tabPageProducts = new DevExpress.XtraTab.XtraTabPage();
             this.gridControlItems = new DevExpress.XtraGrid.GridControl();
             this.QuoteGrid = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.tabPageTax = new DevExpress.XtraTab.XtraTabPage();
             this.gridControlTax = new DevExpress.XtraGrid.GridControl();
             this.gridViewTax = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.groupBoxDates = new System.Windows.Forms.GroupBox();
-            this.labelEffectiveDate = new DevExpress.XtraEditors.LabelControl();
-            this.StartDateEdit = new DevExpress.XtraEditors.DateEdit();
-            this.labelDates = new DevExpress.XtraEditors.LabelControl();
-            this.EndDateEdit = new DevExpress.XtraEditors.DateEdit();
+            this.labelCloseDate = new DevExpress.XtraEditors.LabelControl();
+            this.CloseDateEdit = new DevExpress.XtraEditors.DateEdit();
+            this.labelValidUntil = new DevExpress.XtraEditors.LabelControl();
+            this.ValidUntilEdit = new DevExpress.XtraEditors.DateEdit();
             this.groupBoxOptions = new System.Windows.Forms.GroupBox();
-            this.IncludeTaxCheck = new DevExpress.XtraEditors.CheckEdit();
-            this.SendCopyCheck = new DevExpress.XtraEditors.CheckEdit();
+            this.SendEmailCheck = new DevExpress.XtraEditors.CheckEdit();
+            this.OpenPdfCheck = new DevExpress.XtraEditors.CheckEdit();
             this.checkEditActive = new DevExpress.XtraEditors.CheckEdit();
             this.checkEditApproved = new DevExpress.XtraEditors.CheckEdit();
             this.groupBoxActions = new System.Windows.Forms.GroupBox();
-            this.buttonPrint = new DevExpress.XtraEditors.SimpleButton();
+            this.buttonPreview = new DevExpress.XtraEditors.SimpleButton();
             this.buttonSave = new DevExpress.XtraEditors.SimpleButton();
-            this.buttonApply = new DevExpress.XtraEditors.SimpleButton();
-            this.buttonCancel = new DevExpress.XtraEditors.SimpleButton();
-            this.buttonHelp = new DevExpress.XtraEditors.SimpleButton();
+            this.buttonOk = new DevExpress.XtraEditors.SimpleButton();
+            this.buttonSendEmail = new DevExpress.XtraEditors.SimpleButton();
+            this.buttonSettings = new DevExpress.XtraEditors.SimpleButton();
             this.buttonClose = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this.DescriptionEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.QuoteNumberEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ContactCombo.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.StatusCombo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CurrencyCombo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.AmountSpin.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.QuantitySpin.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
             this.tabControl.SuspendLayout();
-            this.tabPageGeneral.SuspendLayout();
+            this.tabPageProducts.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlItems)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.QuoteGrid)).BeginInit();
             this.tabPageTax.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlTax)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewTax)).BeginInit();
             this.groupBoxDates.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.StartDateEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.EndDateEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CloseDateEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ValidUntilEdit.Properties)).BeginInit();
             this.groupBoxOptions.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.IncludeTaxCheck.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.SendCopyCheck.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SendEmailCheck.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.OpenPdfCheck.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditActive.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditApproved.Properties)).BeginInit();
             this.groupBoxActions.SuspendLayout();
             this.SuspendLayout();
             // 
-            // labelTitle
+            // labelQuoteNumber
             // 
-            this.labelTitle.Location = new System.Drawing.Point(12, 15);
-            this.labelTitle.Name = "labelTitle";
-            this.labelTitle.Size = new System.Drawing.Size(60, 13);
-            this.labelTitle.TabIndex = 0;
-            this.labelTitle.Text = "Quote No.:";
+            this.labelQuoteNumber.Location = new System.Drawing.Point(12, 15);
+            this.labelQuoteNumber.Name = "labelQuoteNumber";
+            this.labelQuoteNumber.Size = new System.Drawing.Size(60, 13);
+            this.labelQuoteNumber.TabIndex = 0;
+            this.labelQuoteNumber.Text = "Quote No.:";
             // 
-            // DescriptionEdit
+            // QuoteNumberEdit
             // 
-            this.DescriptionEdit.Location = new System.Drawing.Point(90, 12);
-            this.DescriptionEdit.Name = "DescriptionEdit";
-            this.DescriptionEdit.Size = new System.Drawing.Size(190, 20);
-            this.DescriptionEdit.TabIndex = 1;
+            this.QuoteNumberEdit.Location = new System.Drawing.Point(90, 12);
+            this.QuoteNumberEdit.Name = "QuoteNumberEdit";
+            this.QuoteNumberEdit.Size = new System.Drawing.Size(190, 20);
+            this.QuoteNumberEdit.TabIndex = 1;
             // 
-            // buttonReset
+            // buttonNewNumber
             // 
-            this.buttonReset.Location = new System.Drawing.Point(286, 9);
-            this.buttonReset.Name = "buttonReset";
-            this.buttonReset.Size = new System.Drawing.Size(90, 26);
-            this.buttonReset.TabIndex = 2;
-            this.buttonReset.Text = "New Number";
-            this.buttonReset.Click += new System.EventHandler(this.HandleNewNumberClick);
+            this.buttonNewNumber.Location = new System.Drawing.Point(286, 9);
+            this.buttonNewNumber.Name = "buttonNewNumber";
+            this.buttonNewNumber.Size = new System.Drawing.Size(90, 26);
+            this.buttonNewNumber.TabIndex = 2;
+            this.buttonNewNumber.Text = "New Number";
+            this.buttonNewNumber.Click += new System.EventHandler(this.HandleNewNumberClick);
             // 
             // labelCustomer
             // 
@@ -111,30 +111,30 @@ namespace CYLERIA.UI.Forms.Quoting
             this.ContactCombo.Size = new System.Drawing.Size(286, 20);
             this.ContactCombo.TabIndex = 3;
             // 
-            // labelTaxRate
+            // labelCurrency
             // 
-            this.labelTaxRate.Location = new System.Drawing.Point(400, 15);
-            this.labelTaxRate.Name = "labelTaxRate";
-            this.labelTaxRate.Size = new System.Drawing.Size(60, 13);
-            this.labelTaxRate.TabIndex = 0;
-            this.labelTaxRate.Text = "Currency:";
+            this.labelCurrency.Location = new System.Drawing.Point(400, 15);
+            this.labelCurrency.Name = "labelCurrency";
+            this.labelCurrency.Size = new System.Drawing.Size(60, 13);
+            this.labelCurrency.TabIndex = 0;
+            this.labelCurrency.Text = "Currency:";
             // 
-            // StatusCombo
+            // CurrencyCombo
             // 
-            this.StatusCombo.Location = new System.Drawing.Point(470, 12);
-            this.StatusCombo.Name = "StatusCombo";
-            this.StatusCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.CurrencyCombo.Location = new System.Drawing.Point(470, 12);
+            this.CurrencyCombo.Name = "CurrencyCombo";
+            this.CurrencyCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.StatusCombo.Size = new System.Drawing.Size(130, 20);
-            this.StatusCombo.TabIndex = 4;
+            this.CurrencyCombo.Size = new System.Drawing.Size(130, 20);
+            this.CurrencyCombo.TabIndex = 4;
             // 
-            // labelDiscount
+            // labelAmount
             // 
-            this.labelDiscount.Location = new System.Drawing.Point(400, 43);
-            this.labelDiscount.Name = "labelDiscount";
-            this.labelDiscount.Size = new System.Drawing.Size(60, 13);
-            this.labelDiscount.TabIndex = 0;
-            this.labelDiscount.Text = "Amount:";
+            this.labelAmount.Location = new System.Drawing.Point(400, 43);
+            this.labelAmount.Name = "labelAmount";
+            this.labelAmount.Size = new System.Drawing.Size(60, 13);
+            this.labelAmount.TabIndex = 0;
+            this.labelAmount.Text = "Amount:";
             // 
             // AmountSpin
             // 
@@ -156,13 +156,13 @@ namespace CYLERIA.UI.Forms.Quoting
             this.AmountSpin.Size = new System.Drawing.Size(130, 20);
             this.AmountSpin.TabIndex = 5;
             // 
-            // labelMargin
+            // labelQuantity
             // 
-            this.labelMargin.Location = new System.Drawing.Point(620, 15);
-            this.labelMargin.Name = "labelMargin";
-            this.labelMargin.Size = new System.Drawing.Size(60, 13);
-            this.labelMargin.TabIndex = 0;
-            this.labelMargin.Text = "Quantity:";
+            this.labelQuantity.Location = new System.Drawing.Point(620, 15);
+            this.labelQuantity.Name = "labelQuantity";
+            this.labelQuantity.Size = new System.Drawing.Size(60, 13);
+            this.labelQuantity.TabIndex = 0;
+            this.labelQuantity.Text = "Quantity:";
             // 
             // QuantitySpin
             // 
@@ -191,19 +191,19 @@ namespace CYLERIA.UI.Forms.Quoting
             | System.Windows.Forms.AnchorStyles.Right)));
             this.tabControl.Location = new System.Drawing.Point(12, 72);
             this.tabControl.Name = "tabControl";
-            this.tabControl.SelectedTabPage = this.tabPageGeneral;
+            this.tabControl.SelectedTabPage = this.tabPageProducts;
             this.tabControl.Size = new System.Drawing.Size(856, 330);
             this.tabControl.TabIndex = 7;
             this.tabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
-            this.tabPageGeneral,
+            this.tabPageProducts,
             this.tabPageTax});
             // 
-            // tabPageGeneral
+            // tabPageProducts
             // 
-            this.tabPageGeneral.Controls.Add(this.gridControlItems);
-            this.tabPageGeneral.Name = "tabPageGeneral";
-            this.tabPageGeneral.Size = new System.Drawing.Size(854, 305);
-            this.tabPageGeneral.Text = "Products";
+            this.tabPageProducts.Controls.Add(this.gridControlItems);
+            this.tabPageProducts.Name = "tabPageProducts";
+            this.tabPageProducts.Size = new System.Drawing.Size(854, 305);
+            this.tabPageProducts.Text = "Products";
             // 
             // gridControlItems
             // 
@@ -253,10 +253,10 @@ namespace CYLERIA.UI.Forms.Quoting
             // groupBoxDates
             // 
             this.groupBoxDates.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.groupBoxDates.Controls.Add(this.labelEffectiveDate);
-            this.groupBoxDates.Controls.Add(this.StartDateEdit);
-            this.groupBoxDates.Controls.Add(this.labelDates);
-            this.groupBoxDates.Controls.Add(this.EndDateEdit);
+            this.groupBoxDates.Controls.Add(this.labelCloseDate);
+            this.groupBoxDates.Controls.Add(this.CloseDateEdit);
+            this.groupBoxDates.Controls.Add(this.labelValidUntil);
+            this.groupBoxDates.Controls.Add(this.ValidUntilEdit);
             this.groupBoxDates.Location = new System.Drawing.Point(12, 410);
             this.groupBoxDates.Name = "groupBoxDates";
             this.groupBoxDates.Size = new System.Drawing.Size(280, 110);
@@ -264,47 +264,47 @@ namespace CYLERIA.UI.Forms.Quoting
             this.groupBoxDates.TabStop = false;
             this.groupBoxDates.Text = "Dates";
             // 
-            // labelEffectiveDate
+            // labelCloseDate
             // 
-            this.labelEffectiveDate.Location = new System.Drawing.Point(12, 30);
-            this.labelEffectiveDate.Name = "labelEffectiveDate";
-            this.labelEffectiveDate.Size = new System.Drawing.Size(70, 13);
-            this.labelEffectiveDate.TabIndex = 0;
-            this.labelEffectiveDate.Text = "Close date:";
+            this.labelCloseDate.Location = new System.Drawing.Point(12, 30);
+            this.labelCloseDate.Name = "labelCloseDate";
+            this.labelCloseDate.Size = new System.Drawing.Size(70, 13);
+            this.labelCloseDate.TabIndex = 0;
+            this.labelCloseDate.Text = "Close date:";
             // 
-            // StartDateEdit
+            // CloseDateEdit
             // 
-            this.StartDateEdit.EditValue = null;
-            this.StartDateEdit.Location = new System.Drawing.Point(100, 27);
-            this.StartDateEdit.Name = "StartDateEdit";
-            this.StartDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.CloseDateEdit.EditValue = null;
+            this.CloseDateEdit.Location = new System.Drawing.Point(100, 27);
+            this.CloseDateEdit.Name = "CloseDateEdit";
+            this.CloseDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.StartDateEdit.Size = new System.Drawing.Size(160, 20);
-            this.StartDateEdit.TabIndex = 0;
+            this.CloseDateEdit.Size = new System.Drawing.Size(160, 20);
+            this.CloseDateEdit.TabIndex = 0;
             // 
-            // labelDates
+            // labelValidUntil
             // 
-            this.labelDates.Location = new System.Drawing.Point(12, 64);
-            this.labelDates.Name = "labelDates";
-            this.labelDates.Size = new System.Drawing.Size(70, 13);
-            this.labelDates.TabIndex = 0;
-            this.labelDates.Text = "Valid until:";
+            this.labelValidUntil.Location = new System.Drawing.Point(12, 64);
+            this.labelValidUntil.Name = "labelValidUntil";
+            this.labelValidUntil.Size = new System.Drawing.Size(70, 13);
+            this.labelValidUntil.TabIndex = 0;
+            this.labelValidUntil.Text = "Valid until:";
             // 
-            // EndDateEdit
+            // ValidUntilEdit
             // 
-            this.EndDateEdit.EditValue = null;
-            this.EndDateEdit.Location = new System.Drawing.Point(100, 61);
-            this.EndDateEdit.Name = "EndDateEdit";
-            this.EndDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.ValidUntilEdit.EditValue = null;
+            this.ValidUntilEdit.Location = new System.Drawing.Point(100, 61);
+            this.ValidUntilEdit.Name = "ValidUntilEdit";
+            this.ValidUntilEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.EndDateEdit.Size = new System.Drawing.Size(160, 20);
-            this.EndDateEdit.TabIndex = 1;
+            this.ValidUntilEdit.Size = new System.Drawing.Size(160, 20);
+            this.ValidUntilEdit.TabIndex = 1;
             // 
             // groupBoxOptions
             // 
             this.groupBoxOptions.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.groupBoxOptions.Controls.Add(this.IncludeTaxCheck);
-            this.groupBoxOptions.Controls.Add(this.SendCopyCheck);
+            this.groupBoxOptions.Controls.Add(this.SendEmailCheck);
+            this.groupBoxOptions.Controls.Add(this.OpenPdfCheck);
             this.groupBoxOptions.Controls.Add(this.checkEditActive);
             this.groupBoxOptions.Controls.Add(this.checkEditApproved);
             this.groupBoxOptions.Location = new System.Drawing.Point(300, 410);
@@ -314,21 +314,21 @@ namespace CYLERIA.UI.Forms.Quoting
             this.groupBoxOptions.TabStop = false;
             this.groupBoxOptions.Text = "Options";
             // 
-            // IncludeTaxCheck
+            // SendEmailCheck
             // 
-            this.IncludeTaxCheck.Location = new System.Drawing.Point(12, 22);
-            this.IncludeTaxCheck.Name = "IncludeTaxCheck";
-            this.IncludeTaxCheck.Properties.Caption = "E-mail the quote";
-            this.IncludeTaxCheck.Size = new System.Drawing.Size(220, 19);
-            this.IncludeTaxCheck.TabIndex = 0;
+            this.SendEmailCheck.Location = new System.Drawing.Point(12, 22);
+            this.SendEmailCheck.Name = "SendEmailCheck";
+            this.SendEmailCheck.Properties.Caption = "E-mail the quote";
+            this.SendEmailCheck.Size = new System.Drawing.Size(220, 19);
+            this.SendEmailCheck.TabIndex = 0;
             // 
-            // SendCopyCheck
+            // OpenPdfCheck
             // 
-            this.SendCopyCheck.Location = new System.Drawing.Point(12, 44);
-            this.SendCopyCheck.Name = "SendCopyCheck";
-            this.SendCopyCheck.Properties.Caption = "Open the PDF";
-            this.SendCopyCheck.Size = new System.Drawing.Size(220, 19);
-            this.SendCopyCheck.TabIndex = 1;
+            this.OpenPdfCheck.Location = new System.Drawing.Point(12, 44);
+            this.OpenPdfCheck.Name = "OpenPdfCheck";
+            this.OpenPdfCheck.Properties.Caption = "Open the PDF";
+            this.OpenPdfCheck.Size = new System.Drawing.Size(220, 19);
+            this.OpenPdfCheck.TabIndex = 1;
             // 
             // checkEditActive
             // 
@@ -349,11 +349,11 @@ namespace CYLERIA.UI.Forms.Quoting
             // groupBoxActions
             // 
             this.groupBoxActions.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBoxActions.Controls.Add(this.buttonPrint);
+            this.groupBoxActions.Controls.Add(this.buttonPreview);
             this.groupBoxActions.Controls.Add(this.buttonSave);
-            this.groupBoxActions.Controls.Add(this.buttonApply);
-            this.groupBoxActions.Controls.Add(this.buttonCancel);
-            this.groupBoxActions.Controls.Add(this.buttonHelp);
+            this.groupBoxActions.Controls.Add(this.buttonOk);
+            this.groupBoxActions.Controls.Add(this.buttonSendEmail);
+            this.groupBoxActions.Controls.Add(this.buttonSettings);
             this.groupBoxActions.Controls.Add(this.buttonClose);
             this.groupBoxActions.Location = new System.Drawing.Point(558, 410);
             this.groupBoxActions.Name = "groupBoxActions";
@@ -362,14 +362,14 @@ namespace CYLERIA.UI.Forms.Quoting
             this.groupBoxActions.TabStop = false;
             this.groupBoxActions.Text = "Actions";
             // 
-            // buttonPrint
+            // buttonPreview
             // 
-            this.buttonPrint.Location = new System.Drawing.Point(12, 22);
-            this.buttonPrint.Name = "buttonPrint";
-            this.buttonPrint.Size = new System.Drawing.Size(140, 26);
-            this.buttonPrint.TabIndex = 0;
-            this.buttonPrint.Text = "Preview";
-            this.buttonPrint.Click += new System.EventHandler(this.HandlePreviewClick);
+            this.buttonPreview.Location = new System.Drawing.Point(12, 22);
+            this.buttonPreview.Name = "buttonPreview";
+            this.buttonPreview.Size = new System.Drawing.Size(140, 26);
+            this.buttonPreview.TabIndex = 0;
+            this.buttonPreview.Text = "Preview";
+            this.buttonPreview.Click += new System.EventHandler(this.HandlePreviewClick);
             // 
             // buttonSave
             // 
@@ -380,32 +380,32 @@ namespace CYLERIA.UI.Forms.Quoting
             this.buttonSave.Text = "Save to History";
             this.buttonSave.Click += new System.EventHandler(this.SaveQuoteHistory);
             // 
-            // buttonApply
+            // buttonOk
             // 
-            this.buttonApply.Location = new System.Drawing.Point(12, 50);
-            this.buttonApply.Name = "buttonApply";
-            this.buttonApply.Size = new System.Drawing.Size(140, 26);
-            this.buttonApply.TabIndex = 2;
-            this.buttonApply.Text = "OK";
-            this.buttonApply.Click += new System.EventHandler(this.SendQuote);
+            this.buttonOk.Location = new System.Drawing.Point(12, 50);
+            this.buttonOk.Name = "buttonOk";
+            this.buttonOk.Size = new System.Drawing.Size(140, 26);
+            this.buttonOk.TabIndex = 2;
+            this.buttonOk.Text = "OK";
+            this.buttonOk.Click += new System.EventHandler(this.SendQuote);
             // 
-            // buttonCancel
+            // buttonSendEmail
             // 
-            this.buttonCancel.Location = new System.Drawing.Point(158, 50);
-            this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Size = new System.Drawing.Size(140, 26);
-            this.buttonCancel.TabIndex = 3;
-            this.buttonCancel.Text = "Send by E-mail";
-            this.buttonCancel.Click += new System.EventHandler(this.HandleSendClick);
+            this.buttonSendEmail.Location = new System.Drawing.Point(158, 50);
+            this.buttonSendEmail.Name = "buttonSendEmail";
+            this.buttonSendEmail.Size = new System.Drawing.Size(140, 26);
+            this.buttonSendEmail.TabIndex = 3;
+            this.buttonSendEmail.Text = "Send by E-mail";
+            this.buttonSendEmail.Click += new System.EventHandler(this.HandleSendClick);
             // 
-            // buttonHelp
+            // buttonSettings
             // 
-            this.buttonHelp.Location = new System.Drawing.Point(12, 78);
-            this.buttonHelp.Name = "buttonHelp";
-            this.buttonHelp.Size = new System.Drawing.Size(140, 26);
-            this.buttonHelp.TabIndex = 4;
-            this.buttonHelp.Text = "Settings...";
-            this.buttonHelp.Click += new System.EventHandler(this.OpenQuotingSettings);
+            this.buttonSettings.Location = new System.Drawing.Point(12, 78);
+            this.buttonSettings.Name = "buttonSettings";
+            this.buttonSettings.Size = new System.Drawing.Size(140, 26);
+            this.buttonSettings.TabIndex = 4;
+            this.buttonSettings.Text = "Settings...";
+            this.buttonSettings.Click += new System.EventHandler(this.OpenQuotingSettings);
             // 
             // buttonClose
             // 
@@ -426,28 +426,28 @@ namespace CYLERIA.UI.Forms.Quoting
             this.Controls.Add(this.groupBoxDates);
             this.Controls.Add(this.tabControl);
             this.Controls.Add(this.QuantitySpin);
-            this.Controls.Add(this.labelMargin);
+            this.Controls.Add(this.labelQuantity);
             this.Controls.Add(this.AmountSpin);
-            this.Controls.Add(this.labelDiscount);
-            this.Controls.Add(this.StatusCombo);
-            this.Controls.Add(this.labelTaxRate);
+            this.Controls.Add(this.labelAmount);
+            this.Controls.Add(this.CurrencyCombo);
+            this.Controls.Add(this.labelCurrency);
             this.Controls.Add(this.ContactCombo);
             this.Controls.Add(this.labelCustomer);
-            this.Controls.Add(this.buttonReset);
-            this.Controls.Add(this.DescriptionEdit);
-            this.Controls.Add(this.labelTitle);
+            this.Controls.Add(this.buttonNewNumber);
+            this.Controls.Add(this.QuoteNumberEdit);
+            this.Controls.Add(this.labelQuoteNumber);
             this.Name = "FormQuoting";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Quote";
             this.Load += new System.EventHandler(this.HandleFormLoad);
-            ((System.ComponentModel.ISupportInitialize)(this.DescriptionEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.QuoteNumberEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ContactCombo.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.StatusCombo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CurrencyCombo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.AmountSpin.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.QuantitySpin.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).EndInit();
             this.tabControl.ResumeLayout(false);
-            this.tabPageGeneral.ResumeLayout(false);
+            this.tabPageProducts.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridControlItems)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.QuoteGrid)).EndInit();
             this.tabPageTax.ResumeLayout(false);
@@ -455,12 +455,12 @@ namespace CYLERIA.UI.Forms.Quoting
             ((System.ComponentModel.ISupportInitialize)(this.gridViewTax)).EndInit();
             this.groupBoxDates.ResumeLayout(false);
             this.groupBoxDates.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.StartDateEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.EndDateEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CloseDateEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ValidUntilEdit.Properties)).EndInit();
             this.groupBoxOptions.ResumeLayout(false);
             this.groupBoxOptions.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.IncludeTaxCheck.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.SendCopyCheck.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SendEmailCheck.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.OpenPdfCheck.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditActive.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditApproved.Properties)).EndInit();
             this.groupBoxActions.ResumeLayout(false);

@@ -25,7 +25,7 @@ namespace CYLERIA.UI.Forms.Quoting
             {
                 string templateFile = Path.Combine(
                     Path.GetTempPath(),
-                    (string)SanitizeFileName(DescriptionEdit.Text.Trim() + LookupByIndex(1430)));
+                    (string)SanitizeFileName(QuoteNumberEdit.Text.Trim() + LookupByIndex(1430)));
                 SaveFileBytes(templateFile, GetQuoteTemplate());
 
                 decimal adjustmentSum = default(decimal);
@@ -170,12 +170,12 @@ namespace CYLERIA.UI.Forms.Quoting
                 position = document.Document.Tables[1].Rows[1].Cells[1].Range.Start;
                 document.Document.InsertText(
                     position,
-                    StatusCombo.Text);
+                    CurrencyCombo.Text);
 
                 position = document.Document.Tables[1].Rows[1].Cells[2].Range.Start;
                 document.Document.InsertText(
                     position,
-                    DescriptionEdit.Text);
+                    QuoteNumberEdit.Text);
 
                 position = document.Document.Tables[1].Rows[1].Cells[3].Range.Start;
                 document.Document.InsertText(
@@ -185,7 +185,7 @@ namespace CYLERIA.UI.Forms.Quoting
                 position = document.Document.Tables[1].Rows[1].Cells[4].Range.Start;
                 document.Document.InsertText(
                     position,
-                    GetSelectedDate(StartDateEdit).ToShortDateString());
+                    GetSelectedDate(CloseDateEdit).ToShortDateString());
 
                 List<OpportunityProduct> documentOrderProducts =
                     new List<OpportunityProduct>();
@@ -325,7 +325,7 @@ namespace CYLERIA.UI.Forms.Quoting
                 string totalTextRange = (string)FormatText(LookupByIndex(1800), totalSum * QuantitySpin.Value)
                                         + Environment.NewLine
                                         + LookupByIndex(1848)
-                                        + GetSelectedDate(EndDateEdit).ToShortDateString();
+                                        + GetSelectedDate(ValidUntilEdit).ToShortDateString();
                 position = document.Document.Tables[3].Rows[1].Cells[0].Range.Start;
                 document.Document.InsertText(
                     position,

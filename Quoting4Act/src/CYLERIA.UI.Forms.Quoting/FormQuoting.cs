@@ -44,40 +44,40 @@ namespace CYLERIA.UI.Forms.Quoting
 
         private System.ComponentModel.IContainer Components;
         private LabelControl labelCustomer;
-        private TextEdit DescriptionEdit;
-        private ComboBoxEdit StatusCombo;
-        private LabelControl labelTitle;
+        private TextEdit QuoteNumberEdit;
+        private ComboBoxEdit CurrencyCombo;
+        private LabelControl labelQuoteNumber;
         private XtraTabControl tabControl;
-        private XtraTabPage tabPageGeneral;
+        private XtraTabPage tabPageProducts;
         private XtraTabPage tabPageTax;
         private GridControl gridControlItems;
         private GridView QuoteGrid;
-        private DateEdit StartDateEdit;
+        private DateEdit CloseDateEdit;
         private ComboBoxEdit ContactCombo;
-        private LabelControl labelDiscount;
+        private LabelControl labelAmount;
         private SpinEdit AmountSpin;
-        private LabelControl labelMargin;
+        private LabelControl labelQuantity;
         private GridControl gridControlTax;
         private GridView gridViewTax;
         private SpinEdit QuantitySpin;
-        private LabelControl labelTaxRate;
+        private LabelControl labelCurrency;
         private GroupBox groupBoxDates;
-        private LabelControl labelDates;
+        private LabelControl labelValidUntil;
         private GroupBox groupBoxActions;
         private SimpleButton buttonSave;
-        private SimpleButton buttonCancel;
+        private SimpleButton buttonSendEmail;
         private GroupBox groupBoxOptions;
-        private CheckEdit IncludeTaxCheck;
-        private CheckEdit SendCopyCheck;
-        private SimpleButton buttonPrint;
+        private CheckEdit SendEmailCheck;
+        private CheckEdit OpenPdfCheck;
+        private SimpleButton buttonPreview;
         private CheckEdit checkEditActive;
-        private DateEdit EndDateEdit;
-        private LabelControl labelEffectiveDate;
+        private DateEdit ValidUntilEdit;
+        private LabelControl labelCloseDate;
         private SimpleButton buttonClose;
-        private SimpleButton buttonReset;
-        private SimpleButton buttonApply;
+        private SimpleButton buttonNewNumber;
+        private SimpleButton buttonOk;
         private CheckEdit checkEditApproved;
-        private SimpleButton buttonHelp;
+        private SimpleButton buttonSettings;
 
         #endregion
 
@@ -194,14 +194,14 @@ namespace CYLERIA.UI.Forms.Quoting
 
             DateTime? endDate = FindFieldDescriptor(LookupByIndex(466)).GetValue(opportunity) as DateTime?;
             if (endDate.HasValue)
-                EndDateEdit.DateTime = endDate.Value;
+                ValidUntilEdit.DateTime = endDate.Value;
 
             if (opportunity.EstimatedCloseDate == DateTime.MinValue)
-                EndDateEdit.DateTime = DateTime.Now.AddDays(30);
+                ValidUntilEdit.DateTime = DateTime.Now.AddDays(30);
             else
-                EndDateEdit.DateTime = opportunity.EstimatedCloseDate;
+                ValidUntilEdit.DateTime = opportunity.EstimatedCloseDate;
 
-            DescriptionEdit.Text = GetQuoteNumberText(false);
+            QuoteNumberEdit.Text = GetQuoteNumberText(false);
         }
         private string GetQuoteNumberText(bool createNew)
         {
@@ -244,9 +244,9 @@ namespace CYLERIA.UI.Forms.Quoting
         private void UpdateExpiryDate()
         {
             if (opportunity.ActualCloseDate.Date == DateTime.MinValue.Date || opportunity.ActualCloseDate.Date == DateTime.MaxValue.Date)
-                StartDateEdit.DateTime = DateTime.Now.AddDays(30);
+                CloseDateEdit.DateTime = DateTime.Now.AddDays(30);
             else
-                StartDateEdit.DateTime = opportunity.ActualCloseDate;
+                CloseDateEdit.DateTime = opportunity.ActualCloseDate;
         }
         private void LoadComboBoxItems()
         {
@@ -254,18 +254,18 @@ namespace CYLERIA.UI.Forms.Quoting
                 return;
 
             string[] items = ((string)GetCurrencies(Settings)).Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-            StatusCombo.Properties.Items.Clear();
-            StatusCombo.Properties.Items.AddRange(items);
+            CurrencyCombo.Properties.Items.Clear();
+            CurrencyCombo.Properties.Items.AddRange(items);
 
             object value = FindFieldDescriptor(LookupByIndex(554)).GetValue(opportunity);
             string status = value != null ? value.ToString() : null;
             if (!string.IsNullOrEmpty(status))
             {
-                StatusCombo.Text = status;
+                CurrencyCombo.Text = status;
             }
             else if (items.Length != 0)
             {
-                StatusCombo.SelectedIndex = 0;
+                CurrencyCombo.SelectedIndex = 0;
             }
         }
 
