@@ -64,8 +64,8 @@ namespace Quoting4Act.Tests
                 Assert.Equal("Information:", Get<Label>(form, "infoLabel").Text);
                 Assert.Equal("Document Settings", form.Text);
                 Assert.IsType<Icon>(new System.ComponentModel.ComponentResourceManager(typeof(DocumentSettingsForm)).GetObject("$this.Icon"));
-                Assert.Equal("", Text(form, "TitleTextBox"));
-                Assert.Equal("", Text(form, "HeaderTextBox"));
+                Assert.Equal("", Text(form, "ImagePathTextBox"));
+                Assert.Equal("", Text(form, "PrefixTextBox"));
                 Assert.Equal(Color.White.ToArgb(), Get<TextBox>(form, "BackColorBox").BackColor.ToArgb());
                 Assert.Equal(Color.Black.ToArgb(), Get<TextBox>(form, "ForeColorBox").ForeColor.ToArgb());
                 Assert.Equal("DejaVu Sans", Get<TextBox>(form, "PrimaryFontBox").Font.Name);
@@ -89,13 +89,13 @@ namespace Quoting4Act.Tests
             using (var form = Open())
             {
                 Assert.Empty(Ui.Run(() => Click(form, "browseButton"), Ui.Do(d => { Ui.Find<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = image; Ui.Find<Button>(d).Single(b => b.Text == "Open").PerformClick(); })));
-                Assert.Equal(image, Text(form, "TitleTextBox"));
+                Assert.Equal(image, Text(form, "ImagePathTextBox"));
                 Assert.NotNull(Get<PictureBox>(form, "previewPictureBox").Image);
-                Get<TextBox>(form, "DescriptionTextBox").Text = "Thank you";
-                Get<TextBox>(form, "HeaderTextBox").Text = "Q-";
-                Get<TextBox>(form, "ValueTextBox").Text = "-X";
-                Get<TextBox>(form, "FooterTextBox").Text = "TAX-42";
-                Get<TextBox>(form, "SubtitleTextBox").Text = "No warranty";
+                Get<TextBox>(form, "FooterTextBox").Text = "Thank you";
+                Get<TextBox>(form, "PrefixTextBox").Text = "Q-";
+                Get<TextBox>(form, "SuffixTextBox").Text = "-X";
+                Get<TextBox>(form, "SalesTaxNumberTextBox").Text = "TAX-42";
+                Get<TextBox>(form, "DisclaimerTextBox").Text = "No warranty";
                 Get<TextBox>(form, "EmailTextBox").Text = "sales@example.com";
                 Ui.Run(() => Click(form, "chooseBackColorButton"), PickColor(form, Color.Red));
                 Ui.Run(() => Click(form, "colorButton"), PickColor(form, Color.Blue));
@@ -105,7 +105,7 @@ namespace Quoting4Act.Tests
                 Ui.Run(() => Click(form, "addButton"), Ui.Type("USD"));
                 Ui.Run(() => Click(form, "addButton"), Ui.Type("EUR"));
                 SelectCurrency(form, "EUR");
-                Click(form, "editButton");
+                Click(form, "setDefaultButton");
                 Assert.Empty(Ui.Run(() => Click(form, "applyButton")));
                 Assert.False(form.Visible);
             }
@@ -130,13 +130,13 @@ namespace Quoting4Act.Tests
 
             using (var form = Open())
             {
-                Assert.Equal(image, Text(form, "TitleTextBox"));
+                Assert.Equal(image, Text(form, "ImagePathTextBox"));
                 Assert.NotNull(Get<PictureBox>(form, "previewPictureBox").Image);
-                Assert.Equal("Thank you", Text(form, "DescriptionTextBox"));
-                Assert.Equal("Q-", Text(form, "HeaderTextBox"));
-                Assert.Equal("-X", Text(form, "ValueTextBox"));
-                Assert.Equal("TAX-42", Text(form, "FooterTextBox"));
-                Assert.Equal("No warranty", Text(form, "SubtitleTextBox"));
+                Assert.Equal("Thank you", Text(form, "FooterTextBox"));
+                Assert.Equal("Q-", Text(form, "PrefixTextBox"));
+                Assert.Equal("-X", Text(form, "SuffixTextBox"));
+                Assert.Equal("TAX-42", Text(form, "SalesTaxNumberTextBox"));
+                Assert.Equal("No warranty", Text(form, "DisclaimerTextBox"));
                 Assert.Equal("sales@example.com", Text(form, "EmailTextBox"));
                 Assert.Equal(Color.Red.ToArgb(), Get<TextBox>(form, "BackColorBox").BackColor.ToArgb());
                 Assert.Equal(Color.Blue.ToArgb(), Get<TextBox>(form, "ForeColorBox").ForeColor.ToArgb());
@@ -160,10 +160,10 @@ namespace Quoting4Act.Tests
                 Assert.Equal(new[] { "EUR=False", "GBP=False", "USD=False" }, Currencies(form));
 
                 SelectCurrency(form, "GBP");
-                Click(form, "editButton");
+                Click(form, "setDefaultButton");
                 Assert.Equal(new[] { "GBP=True", "EUR=False", "USD=False" }, Currencies(form));
                 SelectCurrency(form, "USD");
-                Click(form, "editButton");
+                Click(form, "setDefaultButton");
                 Assert.Equal(new[] { "USD=True", "EUR=False", "GBP=False" }, Currencies(form));
 
                 SelectCurrency(form, "EUR");
@@ -182,21 +182,21 @@ namespace Quoting4Act.Tests
             using (var form = Open())
             {
                 var combo = Get<ComboBox>(form, "TemplateComboBox");
-                Get<TextBox>(form, "HeaderTextBox").Text = "A-";
-                Ui.Run(() => Click(form, "exportButton"), Ui.Type("Export"));
-                Get<TextBox>(form, "HeaderTextBox").Text = "B-";
+                Get<TextBox>(form, "PrefixTextBox").Text = "A-";
+                Ui.Run(() => Click(form, "saveTemplateButton"), Ui.Type("Export"));
+                Get<TextBox>(form, "PrefixTextBox").Text = "B-";
                 Get<TextBox>(form, "EmailTextBox").Text = "b@example.com";
-                Ui.Run(() => Click(form, "exportButton"), Ui.Type(" Export "));
+                Ui.Run(() => Click(form, "saveTemplateButton"), Ui.Type(" Export "));
                 Assert.Equal(new[] { "Export" }, combo.Items.Cast<object>().Select(i => i.ToString()));
 
-                Get<TextBox>(form, "HeaderTextBox").Text = "C-";
+                Get<TextBox>(form, "PrefixTextBox").Text = "C-";
                 Get<TextBox>(form, "EmailTextBox").Text = "";
                 combo.Text = "Export";
-                Click(form, "importButton");
-                Assert.Equal("B-", Text(form, "HeaderTextBox"));
+                Click(form, "loadTemplateButton");
+                Assert.Equal("B-", Text(form, "PrefixTextBox"));
                 Assert.Equal("b@example.com", Text(form, "EmailTextBox"));
 
-                Ui.Run(() => Click(form, "exportButton"), Ui.Type("Other"));
+                Ui.Run(() => Click(form, "saveTemplateButton"), Ui.Type("Other"));
                 Assert.Equal(2, combo.Items.Count);
                 combo.Text = "Export";
                 Click(form, "deleteTemplateButton");

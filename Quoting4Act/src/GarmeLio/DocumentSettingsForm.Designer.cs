@@ -16,18 +16,18 @@ namespace GarmeLio
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(GetTypeFromHandle(typeof(DocumentSettingsForm).TypeHandle));
             this.previewPictureBox = new System.Windows.Forms.PictureBox();
             this.titleLabel = new System.Windows.Forms.Label();
-            this.DescriptionTextBox = new System.Windows.Forms.TextBox();
+            this.FooterTextBox = new System.Windows.Forms.TextBox();
             this.imagePathLabel = new System.Windows.Forms.Label();
             this.imageOpenDialog = new System.Windows.Forms.OpenFileDialog();
             this.browseButton = new System.Windows.Forms.Button();
             this.applyButton = new System.Windows.Forms.Button();
             this.clearImageButton = new System.Windows.Forms.Button();
-            this.TitleTextBox = new System.Windows.Forms.TextBox();
-            this.HeaderTextBox = new System.Windows.Forms.TextBox();
+            this.ImagePathTextBox = new System.Windows.Forms.TextBox();
+            this.PrefixTextBox = new System.Windows.Forms.TextBox();
             this.captionLabel = new System.Windows.Forms.Label();
             this.fontLabel = new System.Windows.Forms.Label();
-            this.FooterTextBox = new System.Windows.Forms.TextBox();
-            this.SubtitleTextBox = new System.Windows.Forms.TextBox();
+            this.SalesTaxNumberTextBox = new System.Windows.Forms.TextBox();
+            this.DisclaimerTextBox = new System.Windows.Forms.TextBox();
             this.infoLabel = new System.Windows.Forms.Label();
             this.ColorPicker = new System.Windows.Forms.ColorDialog();
             this.BackColorBox = new System.Windows.Forms.TextBox();
@@ -49,16 +49,16 @@ namespace GarmeLio
             this.currencyTab = new System.Windows.Forms.TabPage();
             this.addButton = new System.Windows.Forms.Button();
             this.removeButton = new System.Windows.Forms.Button();
-            this.editButton = new System.Windows.Forms.Button();
+            this.setDefaultButton = new System.Windows.Forms.Button();
             this.currencyLabel = new System.Windows.Forms.Label();
             this.CurrencyGrid = new System.Windows.Forms.DataGridView();
-            this.ValueTextBox = new System.Windows.Forms.TextBox();
-            this.decimalLabel = new System.Windows.Forms.Label();
-            this.separatorLabel = new System.Windows.Forms.Label();
+            this.SuffixTextBox = new System.Windows.Forms.TextBox();
+            this.salesTaxNumberLabel = new System.Windows.Forms.Label();
+            this.footerLabel = new System.Windows.Forms.Label();
             this.TemplateComboBox = new System.Windows.Forms.ComboBox();
-            this.formatLabel = new System.Windows.Forms.Label();
-            this.importButton = new System.Windows.Forms.Button();
-            this.exportButton = new System.Windows.Forms.Button();
+            this.suffixLabel = new System.Windows.Forms.Label();
+            this.loadTemplateButton = new System.Windows.Forms.Button();
+            this.saveTemplateButton = new System.Windows.Forms.Button();
             this.disclaimerLabel = new System.Windows.Forms.Label();
             this.tableFontLabel = new System.Windows.Forms.Label();
             this.templateLabel = new System.Windows.Forms.Label();
@@ -82,12 +82,12 @@ namespace GarmeLio
             SetLabelTextAlign(this.imagePathLabel, ContentAlignment.MiddleLeft);
             SetControlText(this.imagePathLabel, "Image path");
             // 
-            // TitleTextBox
+            // ImagePathTextBox
             // 
-            SetControlLocation(this.TitleTextBox, new Point(130, 15));
-            SetControlName(this.TitleTextBox, "TitleTextBox");
-            SetControlSize(this.TitleTextBox, new Size(270, 20));
-            SetControlTabIndex(this.TitleTextBox, 1);
+            SetControlLocation(this.ImagePathTextBox, new Point(130, 15));
+            SetControlName(this.ImagePathTextBox, "ImagePathTextBox");
+            SetControlSize(this.ImagePathTextBox, new Size(270, 20));
+            SetControlTabIndex(this.ImagePathTextBox, 1);
             // 
             // browseButton
             // 
@@ -127,60 +127,60 @@ namespace GarmeLio
             SetLabelTextAlign(this.captionLabel, ContentAlignment.MiddleLeft);
             SetControlText(this.captionLabel, "Caption");
             // 
-            // HeaderTextBox
+            // PrefixTextBox
             // 
-            SetControlLocation(this.HeaderTextBox, new Point(130, 45));
-            SetControlName(this.HeaderTextBox, "HeaderTextBox");
-            SetControlSize(this.HeaderTextBox, new Size(100, 20));
-            SetControlTabIndex(this.HeaderTextBox, 6);
+            SetControlLocation(this.PrefixTextBox, new Point(130, 45));
+            SetControlName(this.PrefixTextBox, "PrefixTextBox");
+            SetControlSize(this.PrefixTextBox, new Size(100, 20));
+            SetControlTabIndex(this.PrefixTextBox, 6);
             // 
-            // formatLabel
+            // suffixLabel
             // 
-            SetControlLocation(this.formatLabel, new Point(240, 45));
-            SetControlName(this.formatLabel, "formatLabel");
-            SetControlSize(this.formatLabel, new Size(55, 20));
-            SetControlTabIndex(this.formatLabel, 7);
-            SetLabelTextAlign(this.formatLabel, ContentAlignment.MiddleLeft);
-            SetControlText(this.formatLabel, "Suffix");
+            SetControlLocation(this.suffixLabel, new Point(240, 45));
+            SetControlName(this.suffixLabel, "suffixLabel");
+            SetControlSize(this.suffixLabel, new Size(55, 20));
+            SetControlTabIndex(this.suffixLabel, 7);
+            SetLabelTextAlign(this.suffixLabel, ContentAlignment.MiddleLeft);
+            SetControlText(this.suffixLabel, "Suffix");
             // 
-            // ValueTextBox
+            // SuffixTextBox
             // 
-            SetControlLocation(this.ValueTextBox, new Point(300, 45));
-            SetControlName(this.ValueTextBox, "ValueTextBox");
-            SetControlSize(this.ValueTextBox, new Size(100, 20));
-            SetControlTabIndex(this.ValueTextBox, 8);
+            SetControlLocation(this.SuffixTextBox, new Point(300, 45));
+            SetControlName(this.SuffixTextBox, "SuffixTextBox");
+            SetControlSize(this.SuffixTextBox, new Size(100, 20));
+            SetControlTabIndex(this.SuffixTextBox, 8);
             // 
-            // decimalLabel
+            // salesTaxNumberLabel
             // 
-            SetControlLocation(this.decimalLabel, new Point(10, 75));
-            SetControlName(this.decimalLabel, "decimalLabel");
-            SetControlSize(this.decimalLabel, new Size(115, 20));
-            SetControlTabIndex(this.decimalLabel, 9);
-            SetLabelTextAlign(this.decimalLabel, ContentAlignment.MiddleLeft);
-            SetControlText(this.decimalLabel, "Sales tax number");
+            SetControlLocation(this.salesTaxNumberLabel, new Point(10, 75));
+            SetControlName(this.salesTaxNumberLabel, "salesTaxNumberLabel");
+            SetControlSize(this.salesTaxNumberLabel, new Size(115, 20));
+            SetControlTabIndex(this.salesTaxNumberLabel, 9);
+            SetLabelTextAlign(this.salesTaxNumberLabel, ContentAlignment.MiddleLeft);
+            SetControlText(this.salesTaxNumberLabel, "Sales tax number");
+            // 
+            // SalesTaxNumberTextBox
+            // 
+            SetControlLocation(this.SalesTaxNumberTextBox, new Point(130, 75));
+            SetControlName(this.SalesTaxNumberTextBox, "SalesTaxNumberTextBox");
+            SetControlSize(this.SalesTaxNumberTextBox, new Size(270, 20));
+            SetControlTabIndex(this.SalesTaxNumberTextBox, 10);
+            // 
+            // footerLabel
+            // 
+            SetControlLocation(this.footerLabel, new Point(10, 105));
+            SetControlName(this.footerLabel, "footerLabel");
+            SetControlSize(this.footerLabel, new Size(115, 20));
+            SetControlTabIndex(this.footerLabel, 11);
+            SetLabelTextAlign(this.footerLabel, ContentAlignment.MiddleLeft);
+            SetControlText(this.footerLabel, "Footer");
             // 
             // FooterTextBox
             // 
-            SetControlLocation(this.FooterTextBox, new Point(130, 75));
+            SetControlLocation(this.FooterTextBox, new Point(130, 105));
             SetControlName(this.FooterTextBox, "FooterTextBox");
-            SetControlSize(this.FooterTextBox, new Size(270, 20));
-            SetControlTabIndex(this.FooterTextBox, 10);
-            // 
-            // separatorLabel
-            // 
-            SetControlLocation(this.separatorLabel, new Point(10, 105));
-            SetControlName(this.separatorLabel, "separatorLabel");
-            SetControlSize(this.separatorLabel, new Size(115, 20));
-            SetControlTabIndex(this.separatorLabel, 11);
-            SetLabelTextAlign(this.separatorLabel, ContentAlignment.MiddleLeft);
-            SetControlText(this.separatorLabel, "Footer");
-            // 
-            // DescriptionTextBox
-            // 
-            SetControlLocation(this.DescriptionTextBox, new Point(130, 105));
-            SetControlName(this.DescriptionTextBox, "DescriptionTextBox");
-            SetControlSize(this.DescriptionTextBox, new Size(485, 20));
-            SetControlTabIndex(this.DescriptionTextBox, 12);
+            SetControlSize(this.FooterTextBox, new Size(485, 20));
+            SetControlTabIndex(this.FooterTextBox, 12);
             // 
             // disclaimerLabel
             // 
@@ -191,13 +191,13 @@ namespace GarmeLio
             SetLabelTextAlign(this.disclaimerLabel, ContentAlignment.MiddleLeft);
             SetControlText(this.disclaimerLabel, "Disclaimer");
             // 
-            // SubtitleTextBox
+            // DisclaimerTextBox
             // 
-            SetTextBoxBaseMultiline(this.SubtitleTextBox, true);
-            SetControlLocation(this.SubtitleTextBox, new Point(130, 135));
-            SetControlName(this.SubtitleTextBox, "SubtitleTextBox");
-            SetControlSize(this.SubtitleTextBox, new Size(485, 50));
-            SetControlTabIndex(this.SubtitleTextBox, 14);
+            SetTextBoxBaseMultiline(this.DisclaimerTextBox, true);
+            SetControlLocation(this.DisclaimerTextBox, new Point(130, 135));
+            SetControlName(this.DisclaimerTextBox, "DisclaimerTextBox");
+            SetControlSize(this.DisclaimerTextBox, new Size(485, 50));
+            SetControlTabIndex(this.DisclaimerTextBox, 14);
             // 
             // infoLabel
             // 
@@ -325,20 +325,20 @@ namespace GarmeLio
             // generalTab
             // 
             AddControlToCollection(GetControls(this.generalTab), this.imagePathLabel);
-            AddControlToCollection(GetControls(this.generalTab), this.TitleTextBox);
+            AddControlToCollection(GetControls(this.generalTab), this.ImagePathTextBox);
             AddControlToCollection(GetControls(this.generalTab), this.browseButton);
             AddControlToCollection(GetControls(this.generalTab), this.clearImageButton);
             AddControlToCollection(GetControls(this.generalTab), this.previewPictureBox);
             AddControlToCollection(GetControls(this.generalTab), this.captionLabel);
-            AddControlToCollection(GetControls(this.generalTab), this.HeaderTextBox);
-            AddControlToCollection(GetControls(this.generalTab), this.formatLabel);
-            AddControlToCollection(GetControls(this.generalTab), this.ValueTextBox);
-            AddControlToCollection(GetControls(this.generalTab), this.decimalLabel);
+            AddControlToCollection(GetControls(this.generalTab), this.PrefixTextBox);
+            AddControlToCollection(GetControls(this.generalTab), this.suffixLabel);
+            AddControlToCollection(GetControls(this.generalTab), this.SuffixTextBox);
+            AddControlToCollection(GetControls(this.generalTab), this.salesTaxNumberLabel);
+            AddControlToCollection(GetControls(this.generalTab), this.SalesTaxNumberTextBox);
+            AddControlToCollection(GetControls(this.generalTab), this.footerLabel);
             AddControlToCollection(GetControls(this.generalTab), this.FooterTextBox);
-            AddControlToCollection(GetControls(this.generalTab), this.separatorLabel);
-            AddControlToCollection(GetControls(this.generalTab), this.DescriptionTextBox);
             AddControlToCollection(GetControls(this.generalTab), this.disclaimerLabel);
-            AddControlToCollection(GetControls(this.generalTab), this.SubtitleTextBox);
+            AddControlToCollection(GetControls(this.generalTab), this.DisclaimerTextBox);
             AddControlToCollection(GetControls(this.generalTab), this.infoLabel);
             AddControlToCollection(GetControls(this.generalTab), this.EmailTextBox);
             AddControlToCollection(GetControls(this.generalTab), this.chooseBackColorButton);
@@ -439,15 +439,15 @@ namespace GarmeLio
             SetButtonUseVisualStyleBackColor(this.removeButton, true);
             AddControlClickHandler(this.removeButton, new System.EventHandler(this.HandleRemoveCurrency));
             // 
-            // editButton
+            // setDefaultButton
             // 
-            SetControlLocation(this.editButton, new Point(505, 98));
-            SetControlName(this.editButton, "editButton");
-            SetControlSize(this.editButton, new Size(110, 24));
-            SetControlTabIndex(this.editButton, 4);
-            SetControlText(this.editButton, "Set as default");
-            SetButtonUseVisualStyleBackColor(this.editButton, true);
-            AddControlClickHandler(this.editButton, new System.EventHandler(this.HandleSetDefaultCurrency));
+            SetControlLocation(this.setDefaultButton, new Point(505, 98));
+            SetControlName(this.setDefaultButton, "setDefaultButton");
+            SetControlSize(this.setDefaultButton, new Size(110, 24));
+            SetControlTabIndex(this.setDefaultButton, 4);
+            SetControlText(this.setDefaultButton, "Set as default");
+            SetButtonUseVisualStyleBackColor(this.setDefaultButton, true);
+            AddControlClickHandler(this.setDefaultButton, new System.EventHandler(this.HandleSetDefaultCurrency));
             // 
             // currencyTab
             // 
@@ -455,7 +455,7 @@ namespace GarmeLio
             AddControlToCollection(GetControls(this.currencyTab), this.CurrencyGrid);
             AddControlToCollection(GetControls(this.currencyTab), this.addButton);
             AddControlToCollection(GetControls(this.currencyTab), this.removeButton);
-            AddControlToCollection(GetControls(this.currencyTab), this.editButton);
+            AddControlToCollection(GetControls(this.currencyTab), this.setDefaultButton);
             SetTabPageLocation(this.currencyTab, new Point(4, 22));
             SetControlName(this.currencyTab, "currencyTab");
             SetControlPadding(this.currencyTab, new Padding(3));
@@ -499,25 +499,25 @@ namespace GarmeLio
             SetControlTabIndex(this.TemplateComboBox, 2);
             AddComboBoxSelectedIndexChangedHandler(this.TemplateComboBox, new System.EventHandler(this.HandleLoadTemplate));
             // 
-            // importButton
+            // loadTemplateButton
             // 
-            SetControlLocation(this.importButton, new Point(230, 403));
-            SetControlName(this.importButton, "importButton");
-            SetControlSize(this.importButton, new Size(60, 24));
-            SetControlTabIndex(this.importButton, 3);
-            SetControlText(this.importButton, "Load");
-            SetButtonUseVisualStyleBackColor(this.importButton, true);
-            AddControlClickHandler(this.importButton, new System.EventHandler(this.HandleLoadTemplate));
+            SetControlLocation(this.loadTemplateButton, new Point(230, 403));
+            SetControlName(this.loadTemplateButton, "loadTemplateButton");
+            SetControlSize(this.loadTemplateButton, new Size(60, 24));
+            SetControlTabIndex(this.loadTemplateButton, 3);
+            SetControlText(this.loadTemplateButton, "Load");
+            SetButtonUseVisualStyleBackColor(this.loadTemplateButton, true);
+            AddControlClickHandler(this.loadTemplateButton, new System.EventHandler(this.HandleLoadTemplate));
             // 
-            // exportButton
+            // saveTemplateButton
             // 
-            SetControlLocation(this.exportButton, new Point(295, 403));
-            SetControlName(this.exportButton, "exportButton");
-            SetControlSize(this.exportButton, new Size(70, 24));
-            SetControlTabIndex(this.exportButton, 4);
-            SetControlText(this.exportButton, "Save as...");
-            SetButtonUseVisualStyleBackColor(this.exportButton, true);
-            AddControlClickHandler(this.exportButton, new System.EventHandler(this.HandleSaveTemplate));
+            SetControlLocation(this.saveTemplateButton, new Point(295, 403));
+            SetControlName(this.saveTemplateButton, "saveTemplateButton");
+            SetControlSize(this.saveTemplateButton, new Size(70, 24));
+            SetControlTabIndex(this.saveTemplateButton, 4);
+            SetControlText(this.saveTemplateButton, "Save as...");
+            SetButtonUseVisualStyleBackColor(this.saveTemplateButton, true);
+            AddControlClickHandler(this.saveTemplateButton, new System.EventHandler(this.HandleSaveTemplate));
             // 
             // deleteTemplateButton
             // 
@@ -557,8 +557,8 @@ namespace GarmeLio
             AddControlToCollection(GetChildControls(this), this.settingsTabs);
             AddControlToCollection(GetChildControls(this), this.templateLabel);
             AddControlToCollection(GetChildControls(this), this.TemplateComboBox);
-            AddControlToCollection(GetChildControls(this), this.importButton);
-            AddControlToCollection(GetChildControls(this), this.exportButton);
+            AddControlToCollection(GetChildControls(this), this.loadTemplateButton);
+            AddControlToCollection(GetChildControls(this), this.saveTemplateButton);
             AddControlToCollection(GetChildControls(this), this.deleteTemplateButton);
             AddControlToCollection(GetChildControls(this), this.applyButton);
             AddControlToCollection(GetChildControls(this), this.cancelButton);

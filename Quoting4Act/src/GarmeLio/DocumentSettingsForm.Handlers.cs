@@ -113,18 +113,18 @@ namespace GarmeLio
 			ConfigurationItem.TemplateItem template = new ConfigurationItem.TemplateItem();
 			SetTemplateName(template, matcher.resp.Trim());
 			SetTemplateColorName(template, BackColorBox.BackColor.ToArgb());
-			SetTemplateDisclaimer(template, SubtitleTextBox.Text);
+			SetTemplateDisclaimer(template, DisclaimerTextBox.Text);
 			SetTemplateEmail(template, EmailTextBox.Text);
 			SetTemplateFontColor(template, ForeColorBox.ForeColor.ToArgb());
-			SetTemplateFooter(template, DescriptionTextBox.Text);
-			SetTemplateImagePath(template, TitleTextBox.Text);
+			SetTemplateFooter(template, FooterTextBox.Text);
+			SetTemplateImagePath(template, ImagePathTextBox.Text);
 			SetTemplateTableFont(template, SecondaryFontBox.Font.Name);
 			SetTemplateTableFontSize(template, SecondaryFontBox.Font.Size);
 			SetTemplateTitleFont(template, PrimaryFontBox.Font.Name);
 			SetTemplateTitleFontSize(template, PrimaryFontBox.Font.Size);
-			SetTemplateQuotePrefix(template, HeaderTextBox.Text);
-			SetTemplateSuffix(template, ValueTextBox.Text);
-			SetTemplateSaleTaxNumber(template, FooterTextBox.Text);
+			SetTemplateQuotePrefix(template, PrefixTextBox.Text);
+			SetTemplateSuffix(template, SuffixTextBox.Text);
+			SetTemplateSaleTaxNumber(template, SalesTaxNumberTextBox.Text);
 			configuration.TemplateList.Add(template);
 			PopulateTemplateCombo();
 			TemplateComboBox.Text = matcher.resp.Trim();
@@ -158,19 +158,19 @@ namespace GarmeLio
 			string imagePath = (string)GetTemplateImagePath(template);
 			string footerText = (string)GetTemplateFooterText(template);
 			string quotePrefix = (string)GetTemplateQuotePrefix(template);
-			ValueTextBox.Text = (string)GetTemplateSuffix(template);
+			SuffixTextBox.Text = (string)GetTemplateSuffix(template);
 			string saleTaxNumber = (string)GetTemplateSaleTaxNumber(template);
 			string disclaimerText = (string)GetTemplateDisclaimerText(template);
 			string emailContact = (string)GetTemplateEmailContact(template);
 			if (!string.Equals(imagePath, ""))
 			{
 				ShowPreviewImage(imagePath);
-				TitleTextBox.Text = imagePath;
+				ImagePathTextBox.Text = imagePath;
 			}
-			DescriptionTextBox.Text = footerText;
-			HeaderTextBox.Text = quotePrefix;
-			FooterTextBox.Text = saleTaxNumber;
-			SubtitleTextBox.Text = disclaimerText;
+			FooterTextBox.Text = footerText;
+			PrefixTextBox.Text = quotePrefix;
+			SalesTaxNumberTextBox.Text = saleTaxNumber;
+			DisclaimerTextBox.Text = disclaimerText;
 			EmailTextBox.Text = emailContact;
 			BackColorBox.BackColor = Color.FromArgb(GetTemplateColorName(template));
 			ForeColorBox.BackColor = BackColorBox.BackColor;

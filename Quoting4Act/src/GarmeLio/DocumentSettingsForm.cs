@@ -20,18 +20,18 @@ namespace GarmeLio
         private IContainer components;
         private PictureBox previewPictureBox;
         private Label titleLabel;
-        private TextBox DescriptionTextBox;
+        private TextBox FooterTextBox;
         private Label imagePathLabel;
         private OpenFileDialog imageOpenDialog;
         private Button browseButton;
         private Button applyButton;
         private Button clearImageButton;
-        private TextBox TitleTextBox;
-        private TextBox HeaderTextBox;
+        private TextBox ImagePathTextBox;
+        private TextBox PrefixTextBox;
         private Label captionLabel;
         private Label fontLabel;
-        private TextBox FooterTextBox;
-        private TextBox SubtitleTextBox;
+        private TextBox SalesTaxNumberTextBox;
+        private TextBox DisclaimerTextBox;
         private Label infoLabel;
         private ColorDialog ColorPicker;
         private TextBox BackColorBox;
@@ -53,16 +53,16 @@ namespace GarmeLio
         private TabPage currencyTab;
         private Button addButton;
         private Button removeButton;
-        private Button editButton;
+        private Button setDefaultButton;
         private Label currencyLabel;
         private DataGridView CurrencyGrid;
-        private TextBox ValueTextBox;
-        private Label decimalLabel;
-        private Label separatorLabel;
+        private TextBox SuffixTextBox;
+        private Label salesTaxNumberLabel;
+        private Label footerLabel;
         private ComboBox TemplateComboBox;
-        private Label formatLabel;
-        private Button importButton;
-        private Button exportButton;
+        private Label suffixLabel;
+        private Button loadTemplateButton;
+        private Button saveTemplateButton;
 
         public DocumentSettingsForm()
         {
@@ -74,14 +74,14 @@ namespace GarmeLio
             if (imageOpenDialog.ShowDialog() != DialogResult.OK)
                 return;
 
-            TitleTextBox.Text = imageOpenDialog.FileName;
-            ShowPreviewImage(TitleTextBox.Text);
+            ImagePathTextBox.Text = imageOpenDialog.FileName;
+            ShowPreviewImage(ImagePathTextBox.Text);
         }
 
         private void ShowPreviewImage(string fileName)
         {
             Image image = Image.FromFile(fileName);
-            TitleTextBox.Text = fileName;
+            ImagePathTextBox.Text = fileName;
             previewPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
             previewPictureBox.Image = image;
         }
@@ -116,7 +116,7 @@ namespace GarmeLio
                 saleTaxNumber = (string)GetSaleTaxNumber(configuration);
                 disclaimerText = (string)GetDisclaimerText(configuration);
                 emailContact = (string)GetEmailContact(configuration);
-                ValueTextBox.Text = (string)GetSuffix(configuration);
+                SuffixTextBox.Text = (string)GetSuffix(configuration);
             } catch (Exception)
             {
                 try
@@ -133,17 +133,17 @@ namespace GarmeLio
 
             if(!hasImage)
             {
-                TitleTextBox.Text = imagePath;
+                ImagePathTextBox.Text = imagePath;
             }
             else
             {
                 ShowPreviewImage(imagePath);
             }
 
-            DescriptionTextBox.Text = footerText;
-            HeaderTextBox.Text = quotePrefix;
-            FooterTextBox.Text = saleTaxNumber;
-            SubtitleTextBox.Text = disclaimerText;
+            FooterTextBox.Text = footerText;
+            PrefixTextBox.Text = quotePrefix;
+            SalesTaxNumberTextBox.Text = saleTaxNumber;
+            DisclaimerTextBox.Text = disclaimerText;
             EmailTextBox.Text = emailContact;
 
             BackColorBox.BackColor = Color.FromArgb(GetColorName(configuration));
@@ -187,13 +187,13 @@ namespace GarmeLio
                     this.configuration = new ConfigurationItem();
                 }
 
-                SetImagePath(this.configuration, this.TitleTextBox.Text);
-                SetFooterText(this.configuration, this.DescriptionTextBox.Text);
-                SetQuotePrefix(this.configuration, this.HeaderTextBox.Text);
-                SetSaleTaxNumber(this.configuration, this.FooterTextBox.Text);
-                SetDisclaimerText(this.configuration, this.SubtitleTextBox.Text);
+                SetImagePath(this.configuration, this.ImagePathTextBox.Text);
+                SetFooterText(this.configuration, this.FooterTextBox.Text);
+                SetQuotePrefix(this.configuration, this.PrefixTextBox.Text);
+                SetSaleTaxNumber(this.configuration, this.SalesTaxNumberTextBox.Text);
+                SetDisclaimerText(this.configuration, this.DisclaimerTextBox.Text);
                 SetEmailContact(this.configuration, this.EmailTextBox.Text);
-                SetSuffix(this.configuration, this.ValueTextBox.Text);
+                SetSuffix(this.configuration, this.SuffixTextBox.Text);
                 
                 SetColorName(this.configuration, this.BackColorBox.BackColor.ToArgb());
                 SetFontColor(this.configuration, this.ForeColorBox.ForeColor.ToArgb());
