@@ -252,10 +252,10 @@ namespace GarmeLio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddMenuItem_ToolBar(string a, string b, string i, Image o, Image s)
+        private void AddMenuItem_ToolBar(string text, string toolTipText, string command, Image image, Image hoverImage)
         {
             CommandBarButton commandBarButton = null;
-            commandBarButton = new CommandBarButton(a, b, null, i, o, s);
+            commandBarButton = new CommandBarButton(text, toolTipText, null, command, image, hoverImage);
             commandBarButton.DisplayStyle = CommandBarControl.ItemDisplayStyle.IconAndText;
             commandBarButton.Parent = this._actApplication.Explorer.CommandBarCollection["Database"].ControlCollection;
             this._actApplication.Explorer.CommandBarCollection["Database"].ControlCollection.Add(commandBarButton);
@@ -263,11 +263,11 @@ namespace GarmeLio
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        private void ActApp_ViewLoaded(object a, ViewEventArgs b)
+        private void ActApp_ViewLoaded(object sender, ViewEventArgs e)
         {
-            var ax = this._actApplication.CurrentViewName;
+            var viewName = this._actApplication.CurrentViewName;
 
-            if (ax.ToUpper().Equals(ViewName.VIEW_OPPORTUNITY_TVIEW) || ax.ToUpper().Equals(ViewName.VIEW_CONTACTS_DIALOG))
+            if (viewName.ToUpper().Equals(ViewName.VIEW_OPPORTUNITY_TVIEW) || viewName.ToUpper().Equals(ViewName.VIEW_CONTACTS_DIALOG))
             {
                 if (IsForm_Closed)
                     return;
@@ -279,7 +279,7 @@ namespace GarmeLio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void t_QuoteClick(string a)
+        private void t_QuoteClick(string command)
         {
             try
             {
@@ -314,25 +314,25 @@ namespace GarmeLio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddMenuItem_ToolBar(CommandHandler a, string b, string i, string o, string s, System.Drawing.Icon x)
+        private void AddMenuItem_ToolBar(CommandHandler handler, string text, string caption, string command, string menuName, System.Drawing.Icon icon)
         {
             try
             {
-                var commandBarButton = new CommandBarButton(b, b, null, o, null, null);
+                var commandBarButton = new CommandBarButton(text, text, null, command, null, null);
 
                 commandBarButton.DisplayStyle = CommandBarControl.ItemDisplayStyle.TextOnly;
-                commandBarButton.Text = b;
+                commandBarButton.Text = text;
 
-                _actApplication.RegisterCommand(o, a, RegisterType.MenuItem);
+                _actApplication.RegisterCommand(command, handler, RegisterType.MenuItem);
                 try
                 {
                     var j = 0;
                     while (j <= _actApplication.Explorer.CommandBarCollection.Count - 1)
                     {
-                        var a1 = _actApplication.Explorer.CommandBarCollection[j];
-                        if ((a1.Type == CommandBarType.MenuBar && !a1.CustomBar && a1.Name == "Tools") || a1.Name == "Help")
+                        var commandBar = _actApplication.Explorer.CommandBarCollection[j];
+                        if ((commandBar.Type == CommandBarType.MenuBar && !commandBar.CustomBar && commandBar.Name == "Tools") || commandBar.Name == "Help")
                         {
-                            if (!a1.ControlCollection.Contains(commandBarButton.Command))
+                            if (!commandBar.ControlCollection.Contains(commandBarButton.Command))
                             {
                                 _actApplication.Explorer.CommandBarCollection[j].ControlCollection.Add(commandBarButton);
                             }
@@ -351,26 +351,26 @@ namespace GarmeLio
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 
-        private void AddCommand(string a, string b, System.Drawing.Icon i, bool o, CommandHandler s, bool forceShow = false, bool forceEnable = true)
+        private void AddCommand(string command, string text, System.Drawing.Icon icon, bool hasSeparator, CommandHandler handler, bool forceShow = false, bool forceEnable = true)
         {
             try
             {
-                var ax = CommandExists(a);
-                if (ax)
+                var exists = CommandExists(command);
+                if (exists)
                 {
-                    RevokeCommand(a);
+                    RevokeCommand(command);
                 }
                 CommandBarControl commandBarControl;
                 CommandBarButton commandBarButton;
-                commandBarControl = _actApplication.Explorer.CommandBarCollection["Database"].ControlCollection[ControlNameOnly(a)];
-                commandBarButton = new CommandBarButton(b, b, null, a, null, null);
+                commandBarControl = _actApplication.Explorer.CommandBarCollection["Database"].ControlCollection[ControlNameOnly(command)];
+                commandBarButton = new CommandBarButton(text, text, null, command, null, null);
                 commandBarButton.DisplayStyle = CommandBarControl.ItemDisplayStyle.IconAndText;
-                if (i != null)
+                if (icon != null)
                 {
-                    commandBarButton.Icon = i;
+                    commandBarButton.Icon = icon;
                 }
-                commandBarButton.HasSeparator = o;
-                _actApplication.RegisterCommand(a, new CommandHandler(s.Invoke), RegisterType.MenuItem);
+                commandBarButton.HasSeparator = hasSeparator;
+                _actApplication.RegisterCommand(command, new CommandHandler(handler.Invoke), RegisterType.MenuItem);
                 if (forceEnable)
                 {
                     commandBarControl.AddSubItem(commandBarButton);
@@ -382,23 +382,23 @@ namespace GarmeLio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string ControlNameOnly(string a)
+        private string ControlNameOnly(string command)
         {
-            return a.Substring(0, a.LastIndexOf("_"));
+            return command.Substring(0, command.LastIndexOf("_"));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RevokeCommand(string a)
+        private void RevokeCommand(string command)
         {
-            _actApplication.RevokeCommand(a);
-            var commandBarControl = _actApplication.Explorer.CommandBarCollection["Database"].ControlCollection[a];
-            _actApplication.Explorer.CommandBarCollection["Database"].ControlCollection[ControlNameOnly(a)].RemoveSubItem(commandBarControl);
+            _actApplication.RevokeCommand(command);
+            var commandBarControl = _actApplication.Explorer.CommandBarCollection["Database"].ControlCollection[command];
+            _actApplication.Explorer.CommandBarCollection["Database"].ControlCollection[ControlNameOnly(command)].RemoveSubItem(commandBarControl);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool CommandExists(string a)
+        private bool CommandExists(string command)
         {
-            return _actApplication.Explorer.CommandBarCollection["Database"].ControlCollection[a] != null;
+            return _actApplication.Explorer.CommandBarCollection["Database"].ControlCollection[command] != null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
