@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Quoting4Act.Tests
 {
-    // J11: the document settings dialog over ConfigurationItem, stored by ConfigurationFileStore.
+    // The document settings dialog over ConfigurationItem, stored by ConfigurationFileStore.
     public class DocumentSettingsTests
     {
         static T Get<T>(Form form, string name) => (T)typeof(DocumentSettingsForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

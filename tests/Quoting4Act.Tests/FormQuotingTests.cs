@@ -19,7 +19,7 @@ using Xunit;
 
 namespace Quoting4Act.Tests
 {
-    /// <summary>The quote form (J5-J9), opened behind the licence as the Quote command opens it.</summary>
+    /// <summary>The quote form, opened behind the licence as the Quote command opens it.</summary>
     public class FormQuotingTests
     {
         static T Get<T>(FormQuoting form, string field) => (T)typeof(FormQuoting).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

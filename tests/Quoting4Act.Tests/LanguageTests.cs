@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Quoting4Act.Tests
 {
-    // J12: the language library chooses English or French and reads its resources.
+    // The language library chooses English or French and reads its resources.
     public class LanguageTests
     {
         static readonly int[] LanguageKeyIds = { 10314, 10326, 10338, 10366, 10406, 10430, 10468, 5708, 6270 };

@@ -47,8 +47,8 @@ namespace Quoting4Act.Tests
         [Fact]
         public void SendEmailDeliversToCcAndBccWithAttachment()
         {
-            Assert.True(Engine().SendEmail(L("jane@acme.example"), L("cc@acme.example"), L("bcc@acme.example"), "J14 send", "<p>Hello Jane</p>", true, "sales@q4a.example", L(Attachment())));
-            string raw = Received("J14 send");
+            Assert.True(Engine().SendEmail(L("jane@acme.example"), L("cc@acme.example"), L("bcc@acme.example"), "Quote send", "<p>Hello Jane</p>", true, "sales@q4a.example", L(Attachment())));
+            string raw = Received("Quote send");
             Assert.StartsWith("X-Envelope-To: jane@acme.example, cc@acme.example, bcc@acme.example", raw);
             var m = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(raw)));
             Assert.Equal("cc@acme.example", m.Cc.Mailboxes.Single().Address);
@@ -88,16 +88,16 @@ namespace Quoting4Act.Tests
             string template = Path.Combine(Path.GetTempPath(), "q4a-template.eml");
             File.WriteAllText(template, "Subject: t\r\nContent-Type: multipart/related; boundary=r\r\n\r\n--r\r\nContent-Type: multipart/alternative; boundary=b\r\n\r\n--b\r\nContent-Type: text/plain\r\n\r\nDear Jane\r\n--b\r\nContent-Type: text/html\r\n\r\n<html><body><p>Dear <b>Jane</b></p><img src=\"logo.png\"></body></html>\r\n--b--\r\n"
                 + "--r\r\nContent-Type: application/octet-stream\r\n\r\nunnamed\r\n--r\r\nContent-Type: image/png\r\nContent-Location: logo.png\r\nContent-Transfer-Encoding: base64\r\n\r\niVBORw0K\r\n--r--\r\n");
-            string file = Engine().CreateEML("q4a-created", L("jane@acme.example"), L(), L(), "J14 eml", template, false, null, out string text, true, L(Attachment()), null, null, false);
+            string file = Engine().CreateEML("q4a-created", L("jane@acme.example"), L(), L(), "Quote eml", template, false, null, out string text, true, L(Attachment()), null, null, false);
             Assert.Equal(Path.Combine(Path.GetTempPath(), "q4a-created.eml"), file);
             Assert.Contains("Dear Jane", text);
-            Assert.Contains("<b>Jane</b>", Received("J14 eml"));
+            Assert.Contains("<b>Jane</b>", Received("Quote eml"));
             var saved = MimeMessage.Load(file);
             Assert.Equal("Dear Jane", saved.TextBody.Trim());
             Assert.Single(saved.Attachments);
             var logo = saved.BodyParts.OfType<MimePart>().Single(p => p.ContentType.MimeType == "image/png");
             Assert.Equal(("logo.png", "logo.png"), (logo.ContentId, logo.FileName)); // the inline image goes along, named as the HTML names it
-            Assert.Contains(imap.Messages("Sent"), m => m.Contains("Subject: J14 eml"));
+            Assert.Contains(imap.Messages("Sent"), m => m.Contains("Subject: Quote eml"));
         }
 
         [Fact]

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Quoting4Act.Tests
 {
-    /// <summary>J10: the quoting settings dialog, opened as FormQuoting.OpenQuotingSettings opens it.</summary>
+    /// <summary>The quoting settings dialog, opened as FormQuoting.OpenQuotingSettings opens it.</summary>
     public class QuotingSettingsTests
     {
         static T F<T>(object o, string name)

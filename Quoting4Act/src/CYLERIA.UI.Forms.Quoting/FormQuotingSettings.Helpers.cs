@@ -18,120 +18,120 @@ namespace CYLERIA.UI.Forms.Quoting
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string LookupByIndex(int id) => (string)global::ResourceLookup.ResourceLookup.GetString(id);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult ShowMessage(object a, object b, MessageBoxButtons c, MessageBoxIcon d) => MessageBox.Show((string)a, (string)b, c, d);
+        internal static DialogResult ShowMessage(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show((string)text, (string)caption, buttons, icon);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsTextEmpty(object a) => string.IsNullOrEmpty((string)a);
+        internal static bool IsTextEmpty(object text) => string.IsNullOrEmpty((string)text);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConvertStringToImage(object a) => GetImageFromString((string)a);
+        internal static object ConvertStringToImage(object text) => GetImageFromString((string)text);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static decimal ToDecimal(object a) => Convert.ToDecimal(a);
+        internal static decimal ToDecimal(object value) => Convert.ToDecimal(value);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static decimal ParseDecimal(object a) => decimal.Parse((string)a);
+        internal static decimal ParseDecimal(object text) => decimal.Parse((string)text);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Color ColorFromArgb(int a) => Color.FromArgb(a);
+        internal static Color ColorFromArgb(int argb) => Color.FromArgb(argb);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Color GetGreenColor() => Color.Green;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Color GetWhiteColor() => Color.White;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPictureImage(object a, object b) => ((PictureEdit)a).Image = (Image)b;
+        internal static void SetPictureImage(object control, object image) => ((PictureEdit)control).Image = (Image)image;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlText(object a, object b) => ((Control)a).Text = (string)b;
+        internal static void SetControlText(object control, object text) => ((Control)control).Text = (string)text;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSpinValue(object a, decimal b) => ((SpinEdit)a).Value = b;
+        internal static void SetSpinValue(object control, decimal value) => ((SpinEdit)control).Value = value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetCheckedState(object a, bool b) => ((CheckEdit)a).Checked = b;
+        internal static void SetCheckedState(object control, bool value) => ((CheckEdit)control).Checked = value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlBackColor(object a, Color b) => ((Control)a).BackColor = b;
+        internal static void SetControlBackColor(object control, Color color) => ((Control)control).BackColor = color;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlForeColor(object a, Color b) => ((Control)a).ForeColor = b;
+        internal static void SetControlForeColor(object control, Color color) => ((Control)control).ForeColor = color;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlFont(object a, object b) => ((Control)a).Font = (Font)b;
+        internal static void SetControlFont(object control, object font) => ((Control)control).Font = (Font)font;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetLogoData(object a) => ((QuotingSettingsObject)a).LogoData;
+        internal static object GetLogoData(object settings) => ((QuotingSettingsObject)settings).LogoData;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCompanyAddress(object a) => ((QuotingSettingsObject)a).CompanyAddress;
+        internal static object GetCompanyAddress(object settings) => ((QuotingSettingsObject)settings).CompanyAddress;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCurrencies(object a) => ((QuotingSettingsObject)a).Currencies;
+        internal static object GetCurrencies(object settings) => ((QuotingSettingsObject)settings).Currencies;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSalesTaxNumber(object a) => ((QuotingSettingsObject)a).SalesTaxNumber;
+        internal static object GetSalesTaxNumber(object settings) => ((QuotingSettingsObject)settings).SalesTaxNumber;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDisclaimer(object a) => ((QuotingSettingsObject)a).Disclaimer;
+        internal static object GetDisclaimer(object settings) => ((QuotingSettingsObject)settings).Disclaimer;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPrefix(object a) => ((QuotingSettingsObject)a).Prefix;
+        internal static object GetPrefix(object settings) => ((QuotingSettingsObject)settings).Prefix;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSuffix(object a) => ((QuotingSettingsObject)a).Suffix;
+        internal static object GetSuffix(object settings) => ((QuotingSettingsObject)settings).Suffix;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetMinDigits(object a) => ((QuotingSettingsObject)a).MinDigits;
+        internal static object GetMinDigits(object settings) => ((QuotingSettingsObject)settings).MinDigits;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEmailBody(object a) => ((QuotingSettingsObject)a).EmailBody;
+        internal static object GetEmailBody(object settings) => ((QuotingSettingsObject)settings).EmailBody;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetQuoteNumber(object a) => ((QuotingSettingsObject)a).QuoteNumber;
+        internal static object GetQuoteNumber(object settings) => ((QuotingSettingsObject)settings).QuoteNumber;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetQuoteNumber(object a, object b) => ((QuotingSettingsObject)a).QuoteNumber = (string)b;
+        internal static void SetQuoteNumber(object settings, object value) => ((QuotingSettingsObject)settings).QuoteNumber = (string)value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEmailPreferences(object a) => ((QuotingSettingsObject)a).EmailPreferences;
+        internal static object GetEmailPreferences(object settings) => ((QuotingSettingsObject)settings).EmailPreferences;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDisplayName(object a) => ((EmailPreferences)a).DisplayName;
+        internal static object GetDisplayName(object preferences) => ((EmailPreferences)preferences).DisplayName;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEmailAddress(object a) => ((EmailPreferences)a).EmailAddress;
+        internal static object GetEmailAddress(object preferences) => ((EmailPreferences)preferences).EmailAddress;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSmtpServer(object a) => ((EmailPreferences)a).SMTPServer;
+        internal static object GetSmtpServer(object preferences) => ((EmailPreferences)preferences).SMTPServer;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSmtpUsername(object a) => ((EmailPreferences)a).SMTPUsername;
+        internal static object GetSmtpUsername(object preferences) => ((EmailPreferences)preferences).SMTPUsername;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSmtpPassword(object a) => ((EmailPreferences)a).SMTPPassword;
+        internal static object GetSmtpPassword(object preferences) => ((EmailPreferences)preferences).SMTPPassword;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static decimal GetSmtpPort(object a) => ((EmailPreferences)a).SMTPPort;
+        internal static decimal GetSmtpPort(object preferences) => ((EmailPreferences)preferences).SMTPPort;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool GetSmtpSsl(object a) => ((EmailPreferences)a).SMTPSSL;
+        internal static bool GetSmtpSsl(object preferences) => ((EmailPreferences)preferences).SMTPSSL;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool GetSmtpTls(object a) => ((EmailPreferences)a).SMTPTLS;
+        internal static bool GetSmtpTls(object preferences) => ((EmailPreferences)preferences).SMTPTLS;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDocumentFont(object a) => ((QuotingSettingsObject)a).DocumentFont;
+        internal static object GetDocumentFont(object settings) => ((QuotingSettingsObject)settings).DocumentFont;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetHeaderFont(object a) => ((QuotingSettingsObject)a).HeaderFont;
+        internal static object GetHeaderFont(object settings) => ((QuotingSettingsObject)settings).HeaderFont;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCompanyHeaderFont(object a) => ((QuotingSettingsObject)a).CompanyHeaderFont;
+        internal static object GetCompanyHeaderFont(object settings) => ((QuotingSettingsObject)settings).CompanyHeaderFont;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDocumentFont(object a, object b) => ((QuotingSettingsObject)a).DocumentFont = (string)b;
+        internal static void SetDocumentFont(object settings, object value) => ((QuotingSettingsObject)settings).DocumentFont = (string)value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetHeaderFont(object a, object b) => ((QuotingSettingsObject)a).HeaderFont = (string)b;
+        internal static void SetHeaderFont(object settings, object value) => ((QuotingSettingsObject)settings).HeaderFont = (string)value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetCompanyHeaderFont(object a, object b) => ((QuotingSettingsObject)a).CompanyHeaderFont = (string)b;
+        internal static void SetCompanyHeaderFont(object settings, object value) => ((QuotingSettingsObject)settings).CompanyHeaderFont = (string)value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static float GetDocumentFontSize(object a) => ((QuotingSettingsObject)a).DocumentFontSize;
+        internal static float GetDocumentFontSize(object settings) => ((QuotingSettingsObject)settings).DocumentFontSize;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static float GetHeaderFontSize(object a) => ((QuotingSettingsObject)a).HeaderFontSize;
+        internal static float GetHeaderFontSize(object settings) => ((QuotingSettingsObject)settings).HeaderFontSize;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static float GetCompanyHeaderFontSize(object a) => ((QuotingSettingsObject)a).CompanyHeaderFontSize;
+        internal static float GetCompanyHeaderFontSize(object settings) => ((QuotingSettingsObject)settings).CompanyHeaderFontSize;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDocumentFontSize(object a, float b) => ((QuotingSettingsObject)a).DocumentFontSize = b;
+        internal static void SetDocumentFontSize(object settings, float value) => ((QuotingSettingsObject)settings).DocumentFontSize = value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetHeaderFontSize(object a, float b) => ((QuotingSettingsObject)a).HeaderFontSize = b;
+        internal static void SetHeaderFontSize(object settings, float value) => ((QuotingSettingsObject)settings).HeaderFontSize = value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetCompanyHeaderFontSize(object a, float b) => ((QuotingSettingsObject)a).CompanyHeaderFontSize = b;
+        internal static void SetCompanyHeaderFontSize(object settings, float value) => ((QuotingSettingsObject)settings).CompanyHeaderFontSize = value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDocumentFontProperties(object a) => ((QuotingSettingsObject)a).DocumentFontProperties;
+        internal static object GetDocumentFontProperties(object settings) => ((QuotingSettingsObject)settings).DocumentFontProperties;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetHeaderFontProperties(object a) => ((QuotingSettingsObject)a).HeaderFontProperties;
+        internal static object GetHeaderFontProperties(object settings) => ((QuotingSettingsObject)settings).HeaderFontProperties;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCompanyHeaderFontProperties(object a) => ((QuotingSettingsObject)a).CompanyHeaderFontProperties;
+        internal static object GetCompanyHeaderFontProperties(object settings) => ((QuotingSettingsObject)settings).CompanyHeaderFontProperties;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsBoldFont(object a) => ((FontProperties)a).IsBold;
+        internal static bool IsBoldFont(object fontProperties) => ((FontProperties)fontProperties).IsBold;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsItalicFont(object a) => ((FontProperties)a).IsItalic;
+        internal static bool IsItalicFont(object fontProperties) => ((FontProperties)fontProperties).IsItalic;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetHeaderBackgroundColor(object a) => ((QuotingSettingsObject)a).HeaderBackgroundColor;
+        internal static int GetHeaderBackgroundColor(object settings) => ((QuotingSettingsObject)settings).HeaderBackgroundColor;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetHeaderForegroundColor(object a) => ((QuotingSettingsObject)a).HeaderForegroundColor;
+        internal static int GetHeaderForegroundColor(object settings) => ((QuotingSettingsObject)settings).HeaderForegroundColor;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetHeaderBackgroundColor(object a, int b) => ((QuotingSettingsObject)a).HeaderBackgroundColor = b;
+        internal static void SetHeaderBackgroundColor(object settings, int value) => ((QuotingSettingsObject)settings).HeaderBackgroundColor = value;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetHeaderForegroundColor(object a, int b) => ((QuotingSettingsObject)a).HeaderForegroundColor = b;
+        internal static void SetHeaderForegroundColor(object settings, int value) => ((QuotingSettingsObject)settings).HeaderForegroundColor = value;
     }
 }

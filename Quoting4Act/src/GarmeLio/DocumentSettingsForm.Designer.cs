@@ -99,7 +99,7 @@ namespace GarmeLio
             SetButtonUseVisualStyleBackColor(this.browseButton, true);
             AddControlClickHandler(this.browseButton, new System.EventHandler(this.OnChooseImageClick));
             // 
-            // clearImageButton (the first commit gives it no work: its handler is empty)
+            // clearImageButton
             // 
             SetControlLocation(this.clearImageButton, new Point(405, 40));
             SetControlName(this.clearImageButton, "clearImageButton");

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace ResourceLookup
 {
-    // The string table of part 001 (shared/strings.md lists each id and where it is used).
+    // The string table of the plug-in: each id and the text it stands for.
     internal static class ResourceLookup
     {
         private static readonly Dictionary<int, string> strings = new Dictionary<int, string>
