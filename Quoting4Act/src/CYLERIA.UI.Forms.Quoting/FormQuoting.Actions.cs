@@ -71,12 +71,12 @@ namespace CYLERIA.UI.Forms.Quoting {
 		/// Writes the Quote information back to the Opportunity.
 		/// </summary>
 		private void ApplyQuoteFields() {
-			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(502)), opportunity, GetControlText(QuoteNumberEdit));
-			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(358)), opportunity, (object)GetSpinValue(AmountSpin));
-			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(418)), opportunity, (object)GetSpinValue(QuantitySpin));
-			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(554)), opportunity, GetControlText(CurrencyCombo));
+			SetPropertyValue(FindFieldDescriptor(LookupByIndex(502)), opportunity, GetControlText(QuoteNumberEdit));
+			SetPropertyValue(FindFieldDescriptor(LookupByIndex(358)), opportunity, GetSpinValue(AmountSpin));
+			SetPropertyValue(FindFieldDescriptor(LookupByIndex(418)), opportunity, GetSpinValue(QuantitySpin));
+			SetPropertyValue(FindFieldDescriptor(LookupByIndex(554)), opportunity, GetControlText(CurrencyCombo));
 			SetEstimatedCloseDate(opportunity, GetSelectedDate(CloseDateEdit));
-			SetPropertyValue(FindFieldDescriptor((string)LookupByIndex(466)), opportunity, (object)GetSelectedDate(ValidUntilEdit));
+			SetPropertyValue(FindFieldDescriptor(LookupByIndex(466)), opportunity, GetSelectedDate(ValidUntilEdit));
 			SetActualCloseDate(opportunity, GetSelectedDate(CloseDateEdit));
 			UpdateEntity(opportunity);
 		}
