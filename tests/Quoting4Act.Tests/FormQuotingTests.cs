@@ -121,7 +121,7 @@ namespace Quoting4Act.Tests
         [Fact]
         public void FirstQuoteWithoutSettingsIsNumberOne()
         {
-            File.Delete((string)new QuotingConfigManager().FilePath);
+            File.Delete(new QuotingConfigManager().FilePath);
             Assert.Null(new QuotingConfigManager().LoadConfig());
             var app = App();
             Open((Opportunity)app.ApplicationState.CurrentOpportunity, out FormQuoting form);

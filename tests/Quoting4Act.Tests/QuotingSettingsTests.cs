@@ -31,7 +31,7 @@ namespace Quoting4Act.Tests
         static void Reset(QuotingSettingsObject saved)
         {
             var store = new QuotingConfigManager();
-            File.Delete((string)store.FilePath);
+            File.Delete(store.FilePath);
             if (saved != null)
                 store.SaveConfig(saved);
         }

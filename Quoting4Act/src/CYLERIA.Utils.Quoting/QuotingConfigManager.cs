@@ -7,34 +7,33 @@ namespace CYLERIA.Utils.Quoting
 {
     public class QuotingConfigManager
     {
-        public static object FileName;
+        public static string FileName;
 
-        private static object FolderPath;
+        private static string FolderPath;
 
-        public object FilePath = "";
+        public string FilePath = "";
 
         public QuotingConfigManager()
         {
-            if (!Directory.Exists((string)QuotingConfigManager.FolderPath))
+            if (!Directory.Exists(QuotingConfigManager.FolderPath))
             {
-                Directory.CreateDirectory((string)QuotingConfigManager.FolderPath);
+                Directory.CreateDirectory(QuotingConfigManager.FolderPath);
             }
-            this.FilePath = Path.Combine((string)QuotingConfigManager.FolderPath, (string)QuotingConfigManager.FileName);
+            this.FilePath = Path.Combine(QuotingConfigManager.FolderPath, QuotingConfigManager.FileName);
         }
 
         public object LoadConfig()
         {
-            string text = "";
             QuotingSettingsObject result;
             try
             {
-                if (!File.Exists((string)this.FilePath))
+                if (!File.Exists(this.FilePath))
                 {
                     result = null;
                 }
                 else
                 {
-                    text = File.ReadAllText((string)this.FilePath, Encoding.UTF8);
+                    string text = File.ReadAllText(this.FilePath, Encoding.UTF8);
                     result = JsonConvert.DeserializeObject<QuotingSettingsObject>(text);
                 }
             }
@@ -51,11 +50,11 @@ namespace CYLERIA.Utils.Quoting
             try
             {
                 string value = JsonConvert.SerializeObject(settings);
-                if (File.Exists((string)this.FilePath))
+                if (File.Exists(this.FilePath))
                 {
-                    File.Delete((string)this.FilePath);
+                    File.Delete(this.FilePath);
                 }
-                using (TextWriter textWriter = File.CreateText((string)this.FilePath))
+                using (TextWriter textWriter = File.CreateText(this.FilePath))
                 {
                     textWriter.Write(value);
                 }
