@@ -108,7 +108,7 @@ namespace GarmeLio
 			ConfigurationItem.TemplateItem existing = configuration.TemplateList.FirstOrDefault(matcher.MatchesResponse);
 			if (existing != null)
 			{
-				configuration.TemplateList.RemoveAll(matcher.MatchesResponseCopy);
+				configuration.TemplateList.RemoveAll(matcher.MatchesResponse);
 			}
 			ConfigurationItem.TemplateItem template = new ConfigurationItem.TemplateItem();
 			SetTemplateName(template, matcher.resp.Trim());

@@ -21,8 +21,6 @@ namespace GarmeLio
             public string resp;
 
             internal bool MatchesResponse(ConfigurationItem.TemplateItem x) => x.Name == resp.Trim();
-
-            internal bool MatchesResponseCopy(ConfigurationItem.TemplateItem x) => x.Name == resp.Trim();
         }
 
         private sealed class TemplateLookupContext
