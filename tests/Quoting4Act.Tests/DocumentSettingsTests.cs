@@ -196,8 +196,19 @@ namespace Quoting4Act.Tests
                 Assert.Equal("B-", Text(form, "PrefixTextBox"));
                 Assert.Equal("b@example.com", Text(form, "EmailTextBox"));
 
+                string image = Path.Combine(Path.GetTempPath(), "dsf-template.png");
+                using (var bitmap = new Bitmap(8, 8))
+                    bitmap.Save(image, ImageFormat.Png);
+                Get<TextBox>(form, "ImagePathTextBox").Text = image;
                 Ui.Run(() => Click(form, "saveTemplateButton"), Ui.Type("Other"));
                 Assert.Equal(2, combo.Items.Count);
+                combo.Text = "Other";
+                Click(form, "loadTemplateButton");
+                Assert.NotNull(Get<PictureBox>(form, "previewPictureBox").Image);
+                combo.Text = "Export"; // a template without an image clears the one shown
+                Click(form, "loadTemplateButton");
+                Assert.Equal("", Text(form, "ImagePathTextBox"));
+                Assert.Null(Get<PictureBox>(form, "previewPictureBox").Image);
                 combo.Text = "Export";
                 Click(form, "deleteTemplateButton");
                 Assert.Equal(new[] { "Other" }, combo.Items.Cast<object>().Select(i => i.ToString()));

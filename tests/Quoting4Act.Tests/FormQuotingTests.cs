@@ -79,9 +79,12 @@ namespace Quoting4Act.Tests
         {
             SaveSettings();
             var app = App();
+            var expiry = new DateTime(2027, 3, 31);
+            ((Opportunity)app.ApplicationState.CurrentOpportunity).Fields["Quote_Expiration_Date", FieldNameType.Name] = expiry;
             Assert.Empty(Open((Opportunity)app.ApplicationState.CurrentOpportunity, out FormQuoting form));
             using (form)
             {
+                Assert.Equal(expiry, Get<DateEdit>(form, "ValidUntilEdit").DateTime); // the stored expiry wins over the close date
                 var view = Get<GridView>(form, "QuoteGrid");
                 GridColumn description = view.Columns["Description"], amount = view.Columns["Amount"];
                 Assert.Equal("Desk", view.GetRowCellValue(0, description));
@@ -154,6 +157,7 @@ namespace Quoting4Act.Tests
                 string pdf = null;
                 Assert.Empty(Ui.Run(() => pdf = Pdf(form)));
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+                Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "Q-0042-A.doc"))); // the template's copy is not left behind
                 string text = Text(pdf);
                 foreach (string expected in new[] { "Cyleria Ltd", "1 Harbour Road", "Jane Buyer", "Acme Corp", "12 Main Street", "Suite 4", "Springfield, IL, 62701",
                     "Alex Admin", "EUR", "Q-0042-A", "Desk", C2(150m), C2(300m), "Chair", C2(45.5m), C2(182m),

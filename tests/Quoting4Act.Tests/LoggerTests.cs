@@ -13,8 +13,9 @@ namespace Quoting4Act.Tests
         {
             DateTime d = DateTime.Now;
             string path = Logger.Instance.GetLogFilePath(), id = Guid.NewGuid().ToString("N");
-            // the original code joins with "\\": on Linux that is part of the file name, next to the application-data folder
-            Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\\\_" + d.Month + "_" + d.Day + "_" + d.Year + ".log", path);
+            // the original code joins with "\\": on Linux that is part of the file name, next to the application-data folder;
+            // the program's own folder and name keep it from the application-data root and other programs' "_" files
+            Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Quoting4Act\\Quoting4Act_" + d.Month + "_" + d.Day + "_" + d.Year + ".log", path);
             Logger.Instance.Log("warn " + id, LogLevel.WARNING);
             Logger.Instance.Log("error C:\\" + id, LogLevel.ERROR);
             Logger.Instance.Debug("debug " + id);
@@ -30,7 +31,7 @@ namespace Quoting4Act.Tests
             Assert.Contains("[ERROR] error C:/" + id, text);
             Assert.Contains("[FATAL] fatal " + id, text);
             Assert.DoesNotContain("debug " + id, text);
-            Assert.DoesNotContain("message " + id, text);
+            Assert.Contains("[ERROR] message " + id, text); // an error prompted is logged as one, above the INFO level
         }
     }
 }

@@ -125,16 +125,17 @@ namespace Quoting4Act.Tests
         [Fact]
         public void EmailSaveAndSendSavesQuoteEmlWithBodyAndAttachmentAndOpensIt()
         {
-            string file = Path.Combine(Path.GetTempPath(), "Quote.eml"), opened = file + ".opened";
+            string file = Path.Combine(Path.GetTempPath(), "Quote.eml"), opened = file + ".opened", pdf = Attachment();
             File.Delete(file);
             File.Delete(opened);
             Environment.SetEnvironmentVariable("BROWSER", "cp %s " + opened); // xdg-open's last resort, where no desktop program is set
-            try { new EmailSaveAndSend("alex@q4a.example", "jane@acme.example", "cc@acme.example", "", "Quote 7", "<b>Total</b>", Attachment()); }
+            try { new EmailSaveAndSend("alex@q4a.example", "jane@acme.example", "cc@acme.example", "", "Quote 7", "<b>Total</b>", pdf); }
             finally { Environment.SetEnvironmentVariable("BROWSER", null); }
             var m = MimeMessage.Load(file);
             Assert.Equal("1", m.Headers["X-Unsent"]);
             Assert.Matches("^<html>.*<b>Total</b>.*</html>$", m.HtmlBody);
             Assert.Equal("q4a-quote.pdf", ((MimePart)m.Attachments.Single()).FileName);
+            using (File.Open(pdf, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { } // the quote file is not left open
             for (int i = 0; i < 100 && !File.Exists(opened); i++)
                 System.Threading.Thread.Sleep(100);
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(opened));

@@ -3,6 +3,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Act.Framework;
+using Act.Framework.Database;
+using Act.Framework.PickLists;
 using Act.UI;
 using Act.UI.Core;
 using ActHost;
@@ -64,6 +66,20 @@ namespace Quoting4Act.Tests
             app.Logoff();
 
             Assert.Null(Bar(app, "Database")["MenuItem_Quoting"]);
+        }
+
+        [Fact]
+        public void LogoffUnhooksTheViewHandlerSoTheNextLogonRunsItOnce()
+        {
+            var app = SampleDatabase.Open();
+            var plugin = Past(app, SampleDatabase.Administrator(app));
+            app.Logoff();
+            app.Logon(SampleDatabase.Administrator(app));
+            app.ViewLoaded += Handler<ViewEventHandler>(plugin, "ActApp_ViewLoaded"); // as the next logon does past the licence
+            int refreshes = 0;
+            app.ViewsRefreshed += (s, e) => refreshes++;
+            app.ShowView("OpportunityDetailView");
+            Assert.Equal(3, refreshes); // the handler's two refreshes and the view's own one: the handler ran once
         }
 
         [Fact]
@@ -155,6 +171,22 @@ namespace Quoting4Act.Tests
             Assert.Equal(opportunityFields, Fields(app, RecordType.Opportunities));
             Assert.Equal(0, Fields(app, RecordType.OpportunityContact));
             Assert.False(app.ActFramework.Database.IsLocked);
+        }
+
+        [Fact]
+        public void PickListFieldTakesTheExistingListWhateverTheCaseOfItsName()
+        {
+            var app = SampleDatabase.Create();
+            var plugin = new QuoteMain();
+            plugin.OnLoad(app);
+            var regions = app.ActFramework.PickLists.CreatePickList(PickListType.List, "Regions");
+            app.ActFramework.PickLists.UpdatePickList(regions);
+
+            plugin.CreateField("Quote_Region", FieldDataType.AnsiString, RecordType.Opportunities, 0, true, "Regions", new System.Collections.Generic.List<string> { "North" });
+
+            Assert.Same(regions, app.ActFramework.PickLists.GetPickLists().Single());
+            var field = app.ActFramework.Fields.GetFields(RecordType.Opportunities).Find("Quote_Region");
+            Assert.Same(regions, ((PickListAttribute)field.Attributes[FieldProperty.PickList]).PickList);
         }
 
         [Fact]

@@ -88,6 +88,7 @@ namespace Quoting4Act.Tests
                 Assert.Equal("USD" + Environment.NewLine + "CAD" + Environment.NewLine + "EUR", F<MemoEdit>(form, "footerMemo").Text);
                 Assert.Equal(0m, F<SpinEdit>(form, "fontSizeSpin").Value);
                 Assert.Equal(1, TaxTable(form).Rows.Count);
+                Assert.Equal("Percentage", F<DevExpress.XtraGrid.Views.Grid.GridView>(form, "taxGridView").Columns["Percentage"].Caption);
                 Assert.Null(F<PictureEdit>(form, "logoPicture").Image);
             }
         }

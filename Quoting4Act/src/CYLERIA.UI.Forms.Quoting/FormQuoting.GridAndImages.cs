@@ -49,7 +49,9 @@ namespace CYLERIA.UI.Forms.Quoting
         return null;
       byte[] buffer = (byte[]) DecodeBase64(RepairBase64Image(ImageText));
       MemoryStream memoryStream = new MemoryStream(buffer);
-      return new Bitmap((Bitmap) LoadImageFromStream(memoryStream));
+      using (memoryStream)
+      using (Bitmap streamImage = (Bitmap) LoadImageFromStream(memoryStream))
+        return new Bitmap(streamImage);
     }
 
     private void HandlePreviewClick(object sender, EventArgs e)

@@ -33,8 +33,9 @@ namespace CYLERIA.UI.Forms.Quoting
                 decimal taxSum = default(decimal);
                 decimal sum = default(decimal);
 
-                RichEditDocumentServer document = new RichEditDocumentServer();
+                using RichEditDocumentServer document = new RichEditDocumentServer();
                 document.LoadDocument(templateFile, DocumentFormat.Doc);
+                File.Delete(templateFile);
 
                 DocumentPosition position = null;
                 DocumentRange range = null;

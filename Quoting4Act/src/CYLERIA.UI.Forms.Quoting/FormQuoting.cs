@@ -192,14 +192,14 @@ namespace CYLERIA.UI.Forms.Quoting
             if (quantity.HasValue)
                 QuantitySpin.Value = quantity.Value;
 
-            DateTime? endDate = FindFieldDescriptor(LookupByIndex(466)).GetValue(opportunity) as DateTime?;
-            if (endDate.HasValue)
-                ValidUntilEdit.DateTime = endDate.Value;
-
             if (opportunity.EstimatedCloseDate == DateTime.MinValue)
                 ValidUntilEdit.DateTime = DateTime.Now.AddDays(30);
             else
                 ValidUntilEdit.DateTime = opportunity.EstimatedCloseDate;
+
+            DateTime? endDate = FindFieldDescriptor(LookupByIndex(466)).GetValue(opportunity) as DateTime?;
+            if (endDate.HasValue)
+                ValidUntilEdit.DateTime = endDate.Value;
 
             QuoteNumberEdit.Text = GetQuoteNumberText(false);
         }

@@ -16,7 +16,7 @@ namespace CYLERIA.UI.Forms.Quoting
 		{
 			GridView grid = taxGridView;
 			grid.Columns.Add(new GridColumn() { Caption = "ID", FieldName = "ID", Visible = true });
-			grid.Columns.Add(new GridColumn() { Caption = "ID", FieldName = "Percentage", Visible = true });
+			grid.Columns.Add(new GridColumn() { Caption = "Percentage", FieldName = "Percentage", Visible = true });
 			grid.Columns.Add(new GridColumn() { Caption = "Delete", FieldName = "Delete", Visible = true });
 
 			grid.Columns[1].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -36,7 +36,8 @@ namespace CYLERIA.UI.Forms.Quoting
 				bool selected = (Ofd.ShowDialog() == DialogResult.OK);
 				if (selected)
 				{
-					Image selectedImage = Image.FromFile(Ofd.FileName);
+					Image selectedImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(Ofd.FileName)));
+					logoPicture.Image?.Dispose();
 					logoPicture.Image = selectedImage;
 				}
 			}

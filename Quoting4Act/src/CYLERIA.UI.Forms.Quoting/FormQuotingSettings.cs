@@ -202,7 +202,10 @@ namespace CYLERIA.UI.Forms.Quoting
             {
                 byte[] imageBytes = Convert.FromBase64String(FixBase64ForImage(ImageText));
                 MemoryStream ms = new MemoryStream(imageBytes);
-                System.Drawing.Bitmap img = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms));
+                System.Drawing.Image streamImage = System.Drawing.Image.FromStream(ms);
+                System.Drawing.Bitmap img = new System.Drawing.Bitmap(streamImage);
+                streamImage.Dispose();
+                ms.Dispose();
                 result = img;
             }
 

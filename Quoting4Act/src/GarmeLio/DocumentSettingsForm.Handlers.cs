@@ -167,6 +167,12 @@ namespace GarmeLio
 				ShowPreviewImage(imagePath);
 				ImagePathTextBox.Text = imagePath;
 			}
+			else
+			{
+				ImagePathTextBox.Text = imagePath;
+				previewPictureBox.Image?.Dispose();
+				previewPictureBox.Image = null;
+			}
 			FooterTextBox.Text = footerText;
 			PrefixTextBox.Text = quotePrefix;
 			SalesTaxNumberTextBox.Text = saleTaxNumber;

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -80,9 +81,10 @@ namespace GarmeLio
 
         private void ShowPreviewImage(string fileName)
         {
-            Image image = Image.FromFile(fileName);
+            Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName)));
             ImagePathTextBox.Text = fileName;
             previewPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
+            previewPictureBox.Image?.Dispose();
             previewPictureBox.Image = image;
         }
 

@@ -49,6 +49,7 @@ namespace GarmeLio
             string foldername = Path.GetTempPath();
             string fileattachname = foldername + LookupString(12010);
             MailMessageExtensions.Save(mail, fileattachname, true);
+            mail.Attachments.Dispose(); // closes the attachment's file
             FileOpener.Open(fileattachname);
         }
 

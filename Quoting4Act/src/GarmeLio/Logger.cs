@@ -8,7 +8,7 @@ namespace GarmeLio
     /// <para>You can change the logging level by calling the SetLogLevel() method</para> </summary>
     public sealed class Logger
     {
-        private static string programName = "";
+        private static string programName = "Quoting4Act";
         private static int daysUntilLogRegeneration = 14;
         private static LogLevel currentListenerLevel = LogLevel.INFO;
         private static string logFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\" + programName;
@@ -155,7 +155,7 @@ namespace GarmeLio
 
         public void LogAndPromptError(string text)
         {
-            WriteToLog(text, LogLevel.INFO);
+            WriteToLog(text, LogLevel.ERROR);
             MessageBox.Show(text, programName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 

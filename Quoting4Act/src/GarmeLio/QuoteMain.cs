@@ -132,6 +132,7 @@ namespace GarmeLio
         private void ActApp_BeforeLogoff(object sender, EventArgs e)
         {
             Remove_ToolBar("MenuItem_Quoting");
+            _actApplication.ViewLoaded -= new ViewEventHandler(this.ActApp_ViewLoaded);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -216,7 +217,7 @@ namespace GarmeLio
                     var pickListExists = false;
                     foreach (PickList x in pListitems)
                     {
-                        if (x.Name.ToLower() == pickListName)
+                        if (x.Name.ToLower() == pickListName.ToLower())
                             pickListExists = true;
                     }
 
@@ -231,6 +232,8 @@ namespace GarmeLio
                         FD.Attributes[FieldProperty.PickList] = new PickListAttribute(pickList, true, false, false, true);
                         this._actApplication.ActFramework.PickLists.UpdatePickList(pickList);
                     }
+                    else
+                        FD.Attributes[FieldProperty.PickList] = new PickListAttribute(pListitems.First(x => x.Name.ToLower() == pickListName.ToLower()), true, false, false, true);
                 }
 
                 this._actApplication.ActFramework.Fields.Save(FD);
@@ -296,7 +299,7 @@ namespace GarmeLio
                 return;
             }
 
-            var frmQuote = new CYLERIA.UI.Forms.Quoting.FormQuoting((Opportunity)this._actApplication.ApplicationState.CurrentOpportunity);
+            using var frmQuote = new CYLERIA.UI.Forms.Quoting.FormQuoting((Opportunity)this._actApplication.ApplicationState.CurrentOpportunity);
             if (frmQuote.Visible)
             {
                 frmQuote.TopMost = true;
@@ -342,10 +345,12 @@ namespace GarmeLio
                 }
                 catch(Exception) 
                 { 
+                    Logger.Instance.LogAndPromptError("The " + caption + " menu item could not be added to the " + menuName + " menu.");
                 }
             }
             catch(Exception) 
             { 
+                Logger.Instance.LogAndPromptError("The " + caption + " menu item could not be added to the " + menuName + " menu.");
             }
         }
 
@@ -378,6 +383,7 @@ namespace GarmeLio
             }
             catch
             {
+                Logger.Instance.LogAndPromptError("The " + text + " command could not be added.");
             }
         }
 

@@ -48,7 +48,7 @@ namespace Mailmerge4Act.Merge
             }
             catch (Exception ex)
             {
-                throw new Exception("Chilkat initialization failed... Chilkat is required to send emails" + Environment.NewLine + "Is this application running as an Administrator, Chilkat cannot access the registry ?" + mailMan.IsUnlocked().ToString() + "   " + ex.Message, ex);
+                throw new Exception("Chilkat initialization failed... Chilkat is required to send emails" + Environment.NewLine + "Is this application running as an Administrator, Chilkat cannot access the registry ?" + mailMan?.IsUnlocked().ToString() + "   " + ex.Message, ex);
             }
         }
 
