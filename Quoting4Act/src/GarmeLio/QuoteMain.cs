@@ -215,10 +215,14 @@ namespace GarmeLio
                 {
                     var pListitems = this._actApplication.ActFramework.PickLists.GetPickLists();
                     var pickListExists = false;
+                    PickList existingPickList = null;
                     foreach (PickList x in pListitems)
                     {
                         if (x.Name.ToLower() == pickListName.ToLower())
+                        {
                             pickListExists = true;
+                            existingPickList = x;
+                        }
                     }
 
                     if (!pickListExists)//if does not exist create picklist
@@ -233,7 +237,7 @@ namespace GarmeLio
                         this._actApplication.ActFramework.PickLists.UpdatePickList(pickList);
                     }
                     else
-                        FD.Attributes[FieldProperty.PickList] = new PickListAttribute(pListitems.First(x => x.Name.ToLower() == pickListName.ToLower()), true, false, false, true);
+                        FD.Attributes[FieldProperty.PickList] = new PickListAttribute(existingPickList, true, false, false, true);
                 }
 
                 this._actApplication.ActFramework.Fields.Save(FD);
